@@ -1,0 +1,656 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.IO.Compression;
+using System.Windows.Forms;
+using SevenZipExtractor;
+using SharpCompress.Archives;
+using SharpCompress.Archives.Zip;
+using SharpCompress.Common;
+using SharpCompress.Readers;
+using System.Windows;
+using System.Diagnostics;
+
+namespace EltaTor
+{
+    public partial class MainWindow : Form
+    {
+        private void linkDocs_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lblDestinationFiles_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lblSourceFiles_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void btnAddfile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The list is cleared before the dialog opens, so a cancelled pick still leaves it
+                // empty.
+                c8c47c14b17c6e607ec6a06b4a3c5d146.Clear();
+
+                var dlg = new FolderSelect.FolderSelectDialog();
+                if (dlg.ShowDialog())
+                {
+                    // With the default-path option checked, the output-location controls are
+                    // hidden, because Validate later fills in the Desktop path itself.
+                    if (c45e9c574ec5d8f16f6b923a56dcd318b.Checked)
+                    {
+                        ca55aa6f5242ce46deebb2a0c13d4d3f4 = true;
+                        cac430c7a1cf9a77a500e5767e327423e.Visible = false;
+                        c19e07504a1b95f85bf592f1231a57072.Visible = false;
+                        cd2543393bcff96be73926aaeb89f284b.Visible = false;
+                    }
+                    else
+                        ca55aa6f5242ce46deebb2a0c13d4d3f4 = false;
+                    
+                    c33dfb085f9e54785baa1adfcd799c7f1.Text = dlg.FileName;
+                    // A new source pick resets this flag, so state from an earlier selection does
+                    // not carry over.
+                    c67158ffa2bb467f218b75eaad7b98d28 = false;
+                    strSourceDirectory = dlg.FileName;
+                }
+            }
+            catch { cfa052389d8298b090ae1dd2cc4e8a7df.Visible = false; }
+        }
+
+        private void txtSourcePath_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtSavingPath_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void progBarConversion_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void chkSourcePath_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // Selecting a node expands its whole subtree and copies its checked state onto its
+            // direct children only. Grandchildren keep their own state.
+            e.Node.ExpandAll();
+            if (e.Node.Nodes.Count > 0)
+            {
+                if (e.Node.Checked)
+                    CheckAllChildNodes(e.Node);
+                else
+                    UnCheckAllChildNodes(e.Node);
+            }
+        }
+
+        /// <summary>
+        /// Sets each direct child to the parent's checked state. It is identical to
+        /// UnCheckAllChildNodes, so either one follows the parent.
+        /// </summary>
+        private void CheckAllChildNodes(TreeNode treeNode)
+        {
+            foreach (TreeNode node in treeNode.Nodes)
+                node.Checked = treeNode.Checked;
+        }
+
+        // Uncheck all the child nodes of a given parent node
+        private void UnCheckAllChildNodes(TreeNode treeNode)
+        {
+            foreach (TreeNode node in treeNode.Nodes)
+                node.Checked = treeNode.Checked;
+        }
+
+        private void panel1_Paint(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox3_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox3_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void groupBox7_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox7_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void groupBox4_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void groupBox3_Enter_1(object sender, EventArgs e)
+        {
+        }
+
+        private void MainWindow_FormClosing(object sender, CancelEventArgs e)
+        {
+
+        }
+
+        private void pictureBox1_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void pictureBox2_Click(object sender, EventArgs e)
+        {
+
+        }
+        
+
+        private void groupBox6_Enter(object sender, EventArgs e)
+        {
+
+        }
+
+        private void pictureBox1_Click_1(object sender, EventArgs e)
+        {
+
+        }
+
+        private void textBox4_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void pannelURL_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void lblProgressDesc_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tabChangeFolderPath_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void lblProgressStatus_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void groupBox1_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void groupBox2_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox4_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox5_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox6_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lblWizardDesc_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lblragent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start(new ProcessStartInfo("https://repo.example/rar-repair"));
+        }
+
+        private void llbGithub_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start(new ProcessStartInfo("https://repo.example/tools"));
+        }
+
+
+        private void lblMSGConverter_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.vendor.example/olmconverter.shtml"));
+        }
+
+        private void lblProgressStatus_Set(string lblText)
+        {
+            try
+            {
+                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                {
+                    // Called from a worker thread, this re-posts the same call to the UI thread
+                    // and returns. The re-entered call then passes the check and does the real
+                    // work, so the code below only ever touches controls on the UI thread.
+                    Invoke(new del_lblProgressStatus_Set(lblProgressStatus_Set), new object[] { lblText });
+                    return;
+                }
+                else
+                {
+                    c28e46ef2e4db2f235eec1736959a0efb.Visible = true;
+                }
+            }
+            catch
+            {
+            }
+            // The second block repeats the thread check. A call that reaches it has already been
+            // marshalled, so in practice it falls through to the text update.
+            try
+            {
+                if (this.c28e46ef2e4db2f235eec1736959a0efb.InvokeRequired)
+                {
+                    Invoke(new del_lblProgressStatus_Set(lblProgressStatus_Set), new object[] { lblText });
+                    return;
+                }
+                else
+                {
+                    // An empty string leaves the previous label text in place rather than blanking
+                    // it.
+                    if (lblText != "")
+                    {
+                        string strText = lblText;
+                        if (strText.Length > 50)
+                        {
+                            // Keeps only the last 50 characters and prefixes "..." so a long path
+                            // shows its most specific end. For example, an 80-character path
+                            // becomes "..." plus its final 50 characters, 53 characters in all.
+                            // Text of 50 characters or fewer is shown unchanged.
+                            strText = strText.Remove(0, strText.Length - 50);
+                            strText = "..." + strText;
+                        }
+                        c28e46ef2e4db2f235eec1736959a0efb.Text = strText;
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void progBarConversion_Set(int iVal)
+        {
+            try
+            {
+                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                {
+                    Invoke(new del_ProgBarConversion_Set(progBarConversion_Set), new object[] { iVal });
+                    return;
+                }
+                else
+                {
+                    c42816b08a916abd3bf4180971081a242.Visible = true;
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    c28e46ef2e4db2f235eec1736959a0efb.Visible = false;
+                    // Zero and negative values are status codes rather than progress. They leave
+                    // the bar's value unchanged, so a status message never resets the bar.
+                    if (iVal > 0)
+                    {
+                        c42816b08a916abd3bf4180971081a242.Value = iVal;
+                    }
+                }
+            }
+            catch
+            {
+            }
+            try
+            {
+                if (c51f3968c45a2936085973994ca16a109.InvokeRequired)
+                {
+                    Invoke(new del_ProgBarConversion_Set(progBarConversion_Set), new object[] { iVal });
+                    return;
+                }
+                // Status codes: -1 means a large file is being processed, 0 means scanning, and 1
+                // means a folder is starting. -2 changes no text. Any other value is treated as a
+                // percentage for the current folder.
+                if (iVal == -1)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    c51f3968c45a2936085973994ca16a109.Text = "Processing large file... please wait...";
+                }
+                else if (iVal == 0)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    c51f3968c45a2936085973994ca16a109.Text = "Scanning files...";
+                }
+                else if (iVal == 1)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    string str = string.Empty;
+                    str += c8bbce93f1f64cdc1cac6bd1490490b7e + " folder …" + "Please Wait...";
+                    c51f3968c45a2936085973994ca16a109.Text = str;
+                }
+                else if (iVal != -2)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    string str = string.Empty;
+                    str += c8bbce93f1f64cdc1cac6bd1490490b7e + " folder …" + iVal.ToString() + "% complete" + " Please Wait...";
+                    c51f3968c45a2936085973994ca16a109.Text = str;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Uses the same code scheme as progBarConversion_Set, with two differences. -1 and -2 hide
+        /// the progress bar and show a final message, and values above 1 are read as a count of
+        /// processed folders rather than a percentage.
+        /// </summary>
+        private void lblProgressStatus_Set1(int iVal)
+        {
+            try
+            {
+                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                {
+                    Invoke(new del_lblProgressStatus_Set1(lblProgressStatus_Set1), new object[] { iVal });
+                    return;
+                }
+                else
+                {
+                    if (iVal == -1)
+                    {
+                        c51f3968c45a2936085973994ca16a109.Visible = true;
+                        c51f3968c45a2936085973994ca16a109.Text = "Cancelled by user.";
+                        c42816b08a916abd3bf4180971081a242.Visible = false;
+                    }
+                    else if (iVal == -2)
+                    {
+                        c51f3968c45a2936085973994ca16a109.Visible = true;
+                        c51f3968c45a2936085973994ca16a109.Text = "No EML or PST files found to convert.";
+                        c42816b08a916abd3bf4180971081a242.Visible = false;
+                    }
+                    else
+                    {
+                        c42816b08a916abd3bf4180971081a242.Visible = true;
+                        c51f3968c45a2936085973994ca16a109.Visible = true;
+                        if (iVal > 0)
+                        {
+                            c42816b08a916abd3bf4180971081a242.Value = iVal;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+            }
+            try
+            {
+                if (c51f3968c45a2936085973994ca16a109.InvokeRequired)
+                {
+                    Invoke(new del_lblProgressStatus_Set1(lblProgressStatus_Set1), new object[] { iVal });
+                    return;
+                }
+                // The second block repeats the -1 and -2 handling of the first. Either block alone
+                // produces the same visible result for those codes.
+                if (iVal == -1)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    c51f3968c45a2936085973994ca16a109.Text = "Cancelled by user.";
+                    c42816b08a916abd3bf4180971081a242.Visible = false;
+                }
+                else if (iVal == -2)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    c51f3968c45a2936085973994ca16a109.Text = "No EML or PST files found to convert.";
+                    c42816b08a916abd3bf4180971081a242.Visible = false;
+                }
+                else if (iVal == 0)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    c51f3968c45a2936085973994ca16a109.Text = "Scanning files...";
+                }
+                else if (iVal == 1)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    string str = string.Empty;
+                    str += " folder" + Environment.NewLine + "Please Wait...";
+                    c51f3968c45a2936085973994ca16a109.Text = str;
+                }
+                else if (iVal > 1)
+                {
+                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    string str = string.Empty;
+                    str += "Converting... " + iVal.ToString() + " folders processed";
+                    c51f3968c45a2936085973994ca16a109.Text = str;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Returns the window to its idle state after a run. It re-enables the Convert button and
+        /// restores its caption, hides the progress controls, and clears the output path text. It
+        /// must run on the UI thread, so it marshals itself when called from a worker.
+        /// </summary>
+        private void Completed()
+        {
+            try
+            {
+                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                {
+                    Invoke(new del_Complete(Completed));
+                    return;
+                }
+                else
+                {
+                    // Drops the reference held for the finished run, so a later run starts from
+                    // null.
+                    c3f1dc737e1d3168b3b4a8c61b34c6aa7 = null;
+                    c10aa8e225711a711245909ec511545e5.Text = string.Empty;
+                    c7829dd4bbeed7bef58b699f2d9dee622.Enabled = true;
+                    c42816b08a916abd3bf4180971081a242.Visible = false;
+                    c51f3968c45a2936085973994ca16a109.Visible = false;
+                    c28e46ef2e4db2f235eec1736959a0efb.Visible = false;
+                    c7829dd4bbeed7bef58b699f2d9dee622.Text = "Convert";
+                    c9131459dd47ccfb91357cd078f389dcc = false;
+                    c10aa8e225711a711245909ec511545e5.Enabled = true;
+                    c52b55536a75eae3a722fa4adfd7622ae.Enabled = true;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Always returns true. Its only effect is to set a timestamped default output path on the
+        /// Desktop when the default-path option is on.
+        /// </summary>
+        private bool Validate()
+        {
+            try
+            {
+                #region Set Default Save Path
+                if (ca55aa6f5242ce46deebb2a0c13d4d3f4)
+                {
+                    c10aa8e225711a711245909ec511545e5.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    c2ca6e09870a05e6e213dfcc59320a240.InitialDirectory = c10aa8e225711a711245909ec511545e5.Text;
+                    DateTime dt = DateTime.Now;
+                    // The timestamp runs from day down to second. Two runs started within the same
+                    // second would therefore get the same output folder name.
+                    string now = dt.ToString("dd_MM_yyyy_HH_mm_ss");
+                    string strDefaultSavePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
+                    c10aa8e225711a711245909ec511545e5.Text = strDefaultSavePath;
+                    this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
+                }
+                #endregion
+            }
+            catch
+            {
+            }
+            return true;
+        }
+
+        public void ReadFolderStructure(int iSavingType, string folderPath, string strTreePath, string strCurrentFolder)
+        {
+        }
+
+        /// <summary>
+        /// Picking a folder in the dialog still sets the output to a new timestamped folder on the
+        /// Desktop. The folder chosen in the dialog is not used for the path.
+        /// </summary>
+        private void btnOutputPath_Click(object sender, EventArgs e)
+        {
+            if (cf59fa978cc084b587b63b8ba3146e967.ShowDialog() == DialogResult.OK)
+            {
+                c10aa8e225711a711245909ec511545e5.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                c2ca6e09870a05e6e213dfcc59320a240.InitialDirectory = c10aa8e225711a711245909ec511545e5.Text;
+                DateTime dt = DateTime.Now;
+                string now = dt.ToString("dd_MM_yyyy_HH_mm_ss");
+                string strDefaultSavePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
+                c10aa8e225711a711245909ec511545e5.Text = strDefaultSavePath;
+                this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
+            }
+        }
+
+        private void ConvertFolders()
+        {
+            try
+            {
+                string strMessage, strOutputPath, strError;
+                // When this flag is set, the controls are reset and the run ends before any folder
+                // is touched.
+                if (c0eefd35071ddcbf35b08783f85ed580a)
+                {
+                    Completed();
+                    strError = "This feature is not available in this version.";
+                    MessageBox.Show(strError, c9d8f53610db71dcbf027a82d02d7b5a4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.vendor.example/olmconverter.shtml"));
+                    return;
+                }
+                for (int i = 0; i < srcMboxFiles.Count; i++)
+                {
+                    // Any failure while building or saving one folder's archive skips that folder
+                    // only. The loop then continues and the run still reports completion.
+                    try
+                    {
+                        // -1 shows the "large file" message for the whole time this folder is
+                        // packed, since no percentage is reported while the archive is being
+                        // saved.
+                        progBarConversion_Set(-1);
+                        string strFolder = cbc5cf1fcfc2d17b2ce047d0e748c6e74 + "\\" + srcMboxFiles[i].ToString();
+                        strSourceDirectory = strFolder;
+                        string strFileName = string.Empty;
+                        string strFolderName = string.Empty;
+                        string strExtension = string.Empty;
+                        int iPos = strSourceDirectory.ToString().LastIndexOf('\\');
+                        if (iPos != -1)
+                        {
+                            strFileName = strSourceDirectory.ToString().Substring(iPos + 1);
+                            strFolderName = strFileName;
+                            strExtension = strFileName.Substring(strFileName.Length - 4, 4);
+                            if (string.Compare(".zip", strExtension, true) != 0)
+                            {
+                                strFileName = strFileName.Substring(0, strFileName.Length - 4);
+                                strFileName += ".zip";
+                            }
+                        }
+                        string strOutputFile = c10aa8e225711a711245909ec511545e5.Text + "\\" + strFileName;
+                        CompressionType compressionType = CompressionType.Deflate;
+                        bool bFilesAdded = false;
+                        ZipArchive archive = ZipArchive.Create();
+                        for (int j = 0; j < srcMboxOnlyFiles.Count; j++)
+                        {
+                            // A failure on one file skips only that file, and the rest of the
+                            // folder is still packed.
+                            try
+                            {
+                                string strFile = srcMboxOnlyFiles[j].ToString();
+                                // The match is a case-insensitive substring test on the whole file
+                                // path. Any listed file whose path contains the folder name
+                                // anywhere goes into this folder's archive.
+                                if (strFile.ToLower().Contains(strFolderName.ToLower()))
+                                {
+                                    bFilesAdded = true;
+                                    archive.DeflateCompressionLevel = SharpCompress.Compressors.Deflate.CompressionLevel.Default;
+                                    // The entry name is the file path relative to the folder being
+                                    // packed. For example, root\Mail\sub\a.eml becomes sub\a.eml
+                                    // inside Mail's archive. A path that does not start with that
+                                    // prefix is stored with its full path as the entry name.
+                                    string strEntryName = strFile.Replace(cbc5cf1fcfc2d17b2ce047d0e748c6e74 + "\\" + strFolderName + "\\", "");
+                                    archive.AddEntry(strEntryName, strFile);
+                                }
+                            }
+                            catch
+                            {
+                            }
+                        }
+                        // No archive file is written for a folder that matched no files, so empty
+                        // folders leave nothing in the output.
+                        if (bFilesAdded)
+                        {
+                            archive.SaveTo(strOutputFile, compressionType);
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+                // The success message is shown even when individual folders failed, because those
+                // failures are swallowed inside the loop.
+                strMessage = "Conversion completed successfully.";
+                strMessage = strMessage + Environment.NewLine + "Output folder: " + c10aa8e225711a711245909ec511545e5.Text.Trim();
+                strOutputPath = c10aa8e225711a711245909ec511545e5.Text;
+                // Controls are reset before the message box, so the window is usable again while
+                // the completion notice is showing.
+                Completed();
+                TopMostMessageBox.Show(strMessage, c9d8f53610db71dcbf027a82d02d7b5a4);
+                // The path is quoted so a folder name with spaces reaches Explorer as one
+                // argument. Explorer is only started when the output folder exists.
+                if (Directory.Exists(strOutputPath))
+                    System.Diagnostics.Process.Start("explorer.exe", "\"" + strOutputPath + "\"");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Returns everything before the last backslash. For example, C:\a\b gives C:\a. A string
+        /// without a backslash is returned unchanged, and a trailing backslash gives the string
+        /// without it.
+        /// </summary>
+        private string RemoveLast(string s)
+        {
+            string rv;
+            int seppos = s.LastIndexOf("\\");
+            if (seppos != -1)
+                rv = s.Substring(0, seppos);
+            else
+                rv = s;
+            return rv;
+        }
+    }
+}
