@@ -15,9 +15,9 @@ namespace EltaTor
         {
             // Releases the designer's component container when disposing explicitly, then lets the
             // base form dispose the rest.
-            if (disposing && (c71d2899c8a64af023401b2ea1ec46834 != null))
+            if (disposing && (components != null))
             {
-                c71d2899c8a64af023401b2ea1ec46834.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -26,32 +26,34 @@ namespace EltaTor
 
         private void frmOLMConverter_Load(object sender, System.EventArgs e)
         {
+            licenseFileValidate();
         }
 
         private void btnNext_Click(object sender, System.EventArgs e)
         {
             // Index + 1 equal to 3 means the page about to be shown needs a source; an empty
-            // source box keeps the index unchanged because the increment below is still reached
-            // only in the other branches.
-            if (((ce45ec5b9668ad4fb0ca124730cff842c + 1) == 3) && (c33dfb085f9e54785baa1adfcd799c7f1.Text.Length == 0))
+            // source box shows the error and returns before the increment below, so the index
+            // stays unchanged.
+            if (((step + 1) == 3) && (txtPSTPath.Text.Length == 0))
             {
-                c015dc911db56e324fd4d60d4a4c066a2.SelectedTab.Text = "&Results";
+                tabControl.SelectedTab.Text = "&Results";
                 string strCaption = "Error";
                 MessageBoxButtons btnButton = MessageBoxButtons.OK;
                 DialogResult dlgResult;
-                dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Exclamation);
+                dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Exclamation);
+                return;
             }
-            else if ((ce45ec5b9668ad4fb0ca124730cff842c + 1) == 4)
+            else if ((step + 1) == 4)
             {
                 List<string> lstMboxFiles = new List<string>();
-                lstMboxFiles = getChecked(c3f28180904db751a7c87ae16437af405.Nodes);
+                lstMboxFiles = getChecked(treeViewPST.Nodes);
 
                 if (lstMboxFiles.Count == 0)
                 {
                     string strCaption = "No files specified for conversion." + "\r\n\r\n" + "Please Select atleast one MBox source file/folder for conversion.";
                     MessageBoxButtons btnButton = MessageBoxButtons.OK;
                     DialogResult dlgResult;
-                    dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Exclamation);
+                    dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Exclamation);
                     return;
                 }
 
@@ -69,11 +71,11 @@ namespace EltaTor
 
                 // Only top-level nodes are visited; each contributes its root path whether or not
                 // it is checked.
-                int intCheckedItems = c3f28180904db751a7c87ae16437af405.Nodes.Count;
+                int intCheckedItems = treeViewPST.Nodes.Count;
 
                 for (int i = 0; i < intCheckedItems; i++)
                 {
-                    strSourceDirectory = c3f28180904db751a7c87ae16437af405.Nodes[i].FullPath; // Get the node's full path.
+                    strSourceDirectory = treeViewPST.Nodes[i].FullPath; // Get the node's full path.
 
                     try
                     {
@@ -93,65 +95,65 @@ namespace EltaTor
                     int intFileCount = srcMboxFiles.Add(strSourceDirectory);
                 }
             }
-            else if ((ce45ec5b9668ad4fb0ca124730cff842c + 1) >= 5)  // The final wizard page: start or cancel the conversion.
+            else if ((step + 1) >= 5)  // The final wizard page: start or cancel the conversion.
             {
                 try
                 {
                     // Typing "Cancel" into the button text is the signal that a conversion thread
                     // is running; this branch depends on that exact label set when the thread
                     // starts.
-                    if (c7829dd4bbeed7bef58b699f2d9dee622.Text == "Cancel")
+                    if (btnConvert.Text == "Cancel")
                     {
                         // The worker is paused while the confirmation box is open so it makes no
                         // progress during the question, and resumed afterwards whatever the
                         // answer.
-                        if (c3f1dc737e1d3168b3b4a8c61b34c6aa7 != null) c3f1dc737e1d3168b3b4a8c61b34c6aa7.Suspend();
+                        if (workerThread != null) workerThread.Suspend();
                         string strCaption = "Are you sure you want to cancel current operation?";
                         MessageBoxButtons btnButton = MessageBoxButtons.YesNo;
                         DialogResult dlgResult;
-                        dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Question);
+                        dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Question);
 
                         // The worker thread is expected to poll this flag; Yes requests a stop, No
                         // clears any earlier request.
-                        if (dlgResult == DialogResult.Yes) c9131459dd47ccfb91357cd078f389dcc = true;
-                        else c9131459dd47ccfb91357cd078f389dcc = false;
-                        if (c3f1dc737e1d3168b3b4a8c61b34c6aa7 != null) c3f1dc737e1d3168b3b4a8c61b34c6aa7.Resume();
+                        if (dlgResult == DialogResult.Yes) blStopScanBkg = true;
+                        else blStopScanBkg = false;
+                        if (workerThread != null) workerThread.Resume();
                     }
                     else
                     {
                         // First, reset the Progress Bar's Maximum to the correct number
-                        c42816b08a916abd3bf4180971081a242.Maximum = srcMboxFiles.Count;
+                        progressBar2.Maximum = srcMboxFiles.Count;
 
                         if (srcMboxFiles.Count == 0)
                         {
                             string strCaption = "No Mbox files(s) specified for conversion.";
                             MessageBoxButtons btnButton = MessageBoxButtons.OK;
                             DialogResult dlgResult;
-                            dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Exclamation);
+                            dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Exclamation);
                             return;
                         }
 
                         // A blank destination is rejected; a destination that does not exist yet
                         // is created before the thread starts.
-                        if (c10aa8e225711a711245909ec511545e5.Text.Trim() != String.Empty)
+                        if (textBox1.Text.Trim() != String.Empty)
                         {
                             // The conversion thread starts only when this mode equals "Outlook";
                             // other values leave the page as it is without a message.
                             if (cec185150413a793640ad8d00e138cf66 == "Outlook")
                             {
-                                if (!Directory.Exists(c10aa8e225711a711245909ec511545e5.Text))
+                                if (!Directory.Exists(textBox1.Text))
                                 {
-                                    DirectoryInfo diNewDir = Directory.CreateDirectory(c10aa8e225711a711245909ec511545e5.Text);
+                                    DirectoryInfo diNewDir = Directory.CreateDirectory(textBox1.Text);
                                 }
 
-                                c3f1dc737e1d3168b3b4a8c61b34c6aa7 = new Thread(new ThreadStart(PerformOperation));
-                                if (c3f1dc737e1d3168b3b4a8c61b34c6aa7 != null)
+                                workerThread = new Thread(new ThreadStart(ConvertFolders));
+                                if (workerThread != null)
                                 {
-                                    c7829dd4bbeed7bef58b699f2d9dee622.Text = "Cancel";
-                                    c52b55536a75eae3a722fa4adfd7622ae.Enabled = false;
+                                    btnConvert.Text = "Cancel";
+                                    btnBack.Enabled = false;
                                 }
 
-                                c3f1dc737e1d3168b3b4a8c61b34c6aa7.Start();
+                                workerThread.Start();
                             }
                         }
                         else
@@ -159,7 +161,7 @@ namespace EltaTor
                             string strCaption = "Please supply a valid PST Destination directory";
                             MessageBoxButtons btnButton = MessageBoxButtons.OK;
                             DialogResult dlgResult;
-                            dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Exclamation);
+                            dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Exclamation);
                             return;
                         }
                     }
@@ -176,24 +178,24 @@ namespace EltaTor
             }
             // The page index advances before the checks below, so the value 3 here means the page
             // just reached, while the branches above test index + 1 before the advance.
-            ce45ec5b9668ad4fb0ca124730cff842c += 1;
+            step += 1;
 
             // On the scanning page with this option chosen, the destination drive is checked for
             // space before the background scan starts; otherwise the tab is simply shown.
-            if (c45e9c574ec5d8f16f6b923a56dcd318b.Checked && c67158ffa2bb467f218b75eaad7b98d28 && ce45ec5b9668ad4fb0ca124730cff842c == 3)
+            if (chkRefreshExtraction.Checked && blCryptPossible && step == 3)
             {
-                string location = c19e07504a1b95f85bf592f1231a57072.Text;
+                string location = textBox1.Text;
 
                 if (location.Length == 0)
                 {
                     string strCaption1 = "Please select a valid destination folder using the Open Folder button. Please note that the destination folder specified is where the MBox files will be converted to PST files. It should have adequate space to accomodate all the PST files.";
-                    DialogResult dlgResult = MessageBox.Show(strCaption1, c9d8f53610db71dcbf027a82d02d7b5a4, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    DialogResult dlgResult = MessageBox.Show(strCaption1, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
                 // Only the first selected file is sized, so with several files the estimate covers
                 // that one file alone.
-                string[] fileNames = c6df30824ae2e74c5ec8ff74d7a62f6ca.FileNames;
+                string[] fileNames = openFileDialog2.FileNames;
                 string strFile = fileNames[0];
                 string filename = string.Empty;
 
@@ -212,45 +214,45 @@ namespace EltaTor
                         // The destination needs room for four times the source size; for example a
                         // 500 MB source requires 2000 MB free.
                         fileSize *= 4;
-                        // The first three characters are taken as the drive root, such as "C:\"; a
-                        // shorter location throws, and the empty catch below then lets the wizard
-                        // continue without the space check.
-                        string driveToCheck = location.Substring(0, 3);
-                        long availableFreeSpace = GetAvailableDriveSpace(driveToCheck);
+                        // The location's root is taken as the drive, such as "C:\" or "/"; a
+                        // relative location has no root, and GetSdrive then finds no drive.
+                        string driveToCheck = Path.GetPathRoot(location);
+                        long availableFreeSpace = GetSdrive(driveToCheck);
                         if (availableFreeSpace < fileSize)
                         {
                             string strCaption2 = "There is not enough space in the destination folder to store the PST file results." + "\n\n" + "Please make the enough space and click on Next button to continue Mbox to PST file conversion.";
-                            DialogResult dlgResult2 = MessageBox.Show(strCaption2, c9d8f53610db71dcbf027a82d02d7b5a4, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            DialogResult dlgResult2 = MessageBox.Show(strCaption2, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
                 }
                 catch { }
+                GetConfigDetails(step);
                 // Both trees are cleared before the scan repopulates them, so nodes from an
                 // earlier pass are not duplicated.
-                ca0ff09cb91be04e1e783bdc6b6c4aae0 = false;
-                if (c869447188fff37568e361edb7f7918d5 != null) c869447188fff37568e361edb7f7918d5.Nodes.Clear();
-                if (c3f28180904db751a7c87ae16437af405 != null) c3f28180904db751a7c87ae16437af405.Nodes.Clear();
-                cfa052389d8298b090ae1dd2cc4e8a7df.Visible = true;
-                c4b8647d3f9b29cefa21d61df82ba5c2e.Visible = true;
-                cfa052389d8298b090ae1dd2cc4e8a7df.BringToFront();
+                blSandboxCreated = false;
+                if (rootNode != null) rootNode.Nodes.Clear();
+                if (treeViewPST != null) treeViewPST.Nodes.Clear();
+                lblPSTPath.Visible = true;
+                btnStopProcess.Visible = true;
+                lblPSTPath.BringToFront();
                 // RunWorkerAsync throws if the worker is still busy, so this runs only once a
                 // previous scan has finished.
-                c367041dab44dbca354f03d9e6ea7b943.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync();
             }
             else
             {
                 // Display specified tabpage.
-                SelectTabPages(ce45ec5b9668ad4fb0ca124730cff842c);
+                GetConfigDetails(step);
 
-                if (ce45ec5b9668ad4fb0ca124730cff842c == 3)
+                if (step == 3)
                 {
-                    ca0ff09cb91be04e1e783bdc6b6c4aae0 = false;
-                    if (c869447188fff37568e361edb7f7918d5 != null) c869447188fff37568e361edb7f7918d5.Nodes.Clear();
-                    if (c3f28180904db751a7c87ae16437af405 != null) c3f28180904db751a7c87ae16437af405.Nodes.Clear();
-                    cfa052389d8298b090ae1dd2cc4e8a7df.Visible = true;
-                    c4b8647d3f9b29cefa21d61df82ba5c2e.Visible = true;
-                    c367041dab44dbca354f03d9e6ea7b943.RunWorkerAsync();
+                    blSandboxCreated = false;
+                    if (rootNode != null) rootNode.Nodes.Clear();
+                    if (treeViewPST != null) treeViewPST.Nodes.Clear();
+                    lblPSTPath.Visible = true;
+                    btnStopProcess.Visible = true;
+                    backgroundWorker1.RunWorkerAsync();
                 }
             }
         }
@@ -259,20 +261,20 @@ namespace EltaTor
         {
             // While a conversion thread exists, going back is refused; the thread is paused during
             // the message and resumed after it.
-            if (c3f1dc737e1d3168b3b4a8c61b34c6aa7 != null)
+            if (workerThread != null)
             {
-                if (c3f1dc737e1d3168b3b4a8c61b34c6aa7 != null)
+                if (workerThread != null)
                 {
-                    if (c3f1dc737e1d3168b3b4a8c61b34c6aa7.IsAlive) c3f1dc737e1d3168b3b4a8c61b34c6aa7.Suspend();
+                    if (workerThread.IsAlive) workerThread.Suspend();
                 }
                 string strCaption = "Please cancel the current operation to continue. ";
                 MessageBoxButtons btnButton = MessageBoxButtons.OK;
                 DialogResult dlgResult;
-                dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Exclamation);
+                dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Exclamation);
 
-                if (c3f1dc737e1d3168b3b4a8c61b34c6aa7 != null)
+                if (workerThread != null)
                 {
-                    if (c3f1dc737e1d3168b3b4a8c61b34c6aa7.IsAlive) c3f1dc737e1d3168b3b4a8c61b34c6aa7.Resume();
+                    if (workerThread.IsAlive) workerThread.Resume();
                 }
             }
             else
@@ -280,13 +282,13 @@ namespace EltaTor
                 string strCaption = "Are you sure you want to return to wizard page?";
                 MessageBoxButtons btnButton = MessageBoxButtons.YesNo;
                 DialogResult dlgResult;
-                dlgResult = MessageBox.Show(strCaption, c9d8f53610db71dcbf027a82d02d7b5a4, btnButton, MessageBoxIcon.Question);
+                dlgResult = MessageBox.Show(strCaption, strProductName, btnButton, MessageBoxIcon.Question);
 
                 if (dlgResult == DialogResult.Yes)
                 {
                     // The index moves back one page only after the user confirms.
-                    --ce45ec5b9668ad4fb0ca124730cff842c;
-                    SelectTabPages(ce45ec5b9668ad4fb0ca124730cff842c);
+                    --step;
+                    GetConfigDetails(step);
                 }
             }
         }
@@ -306,20 +308,20 @@ namespace EltaTor
             //       InvokeRequired
 
             // Add the current PC to the tree
-            c869447188fff37568e361edb7f7918d5 = new TreeNode(Environment.MachineName, 0, 0);
+            rootNode = new TreeNode(Environment.MachineName, 0, 0);
 
             // The tag holds the source path text; getChecked joins tags of a node and its parents
             // to rebuild a full path.
-            TreeNode tnDataSource = new TreeNode(c33dfb085f9e54785baa1adfcd799c7f1.Text, 2, 2);
-            tnDataSource.Tag = c33dfb085f9e54785baa1adfcd799c7f1.Text;
-            tnDataSource.Text = c33dfb085f9e54785baa1adfcd799c7f1.Text;
+            TreeNode tnDataSource = new TreeNode(txtPSTPath.Text, 2, 2);
+            tnDataSource.Tag = txtPSTPath.Text;
+            tnDataSource.Text = txtPSTPath.Text;
             // A placeholder child is added so the node can be expanded before its files are
             // listed.
             tnDataSource.Nodes.Add("MBox File(s)");
             // Add the dataSource file into the current PC
-            int nodeCount = c869447188fff37568e361edb7f7918d5.Nodes.Add(tnDataSource);
+            int nodeCount = rootNode.Nodes.Add(tnDataSource);
             // Display the treeview with the freshly updated PC node
-            object oResp = Invoke(new System.Windows.Forms.MethodInvoker(this.expandTVgetSourceFiles));
+            object oResp = Invoke(new System.Windows.Forms.MethodInvoker(this.ExpandRootNode));
         }
 
         /// <summary>
@@ -369,6 +371,15 @@ namespace EltaTor
             // Runs the drive scan off the UI thread; its result is not passed on to the completion
             // event.
             bool success = ScanDrives();
+        }
+
+        /// <summary>
+        /// Extracts the chosen archives or scans the chosen folder into the tree.
+        /// </summary>
+        private bool ScanDrives()
+        {
+            MyButtonExtendClickBackgroundThread(backgroundWorker1, null);
+            return true;
         }
 
     } // end of class MainWindow

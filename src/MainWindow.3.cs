@@ -34,31 +34,31 @@ namespace EltaTor
             {
                 // The list is cleared before the dialog opens, so a cancelled pick still leaves it
                 // empty.
-                c8c47c14b17c6e607ec6a06b4a3c5d146.Clear();
+                lstFilesDeleted.Clear();
 
                 var dlg = new FolderSelect.FolderSelectDialog();
                 if (dlg.ShowDialog())
                 {
                     // With the default-path option checked, the output-location controls are
                     // hidden, because Validate later fills in the Desktop path itself.
-                    if (c45e9c574ec5d8f16f6b923a56dcd318b.Checked)
+                    if (chkRefreshExtraction.Checked)
                     {
                         ca55aa6f5242ce46deebb2a0c13d4d3f4 = true;
-                        cac430c7a1cf9a77a500e5767e327423e.Visible = false;
-                        c19e07504a1b95f85bf592f1231a57072.Visible = false;
-                        cd2543393bcff96be73926aaeb89f284b.Visible = false;
+                        label3.Visible = false;
+                        textBox1.Visible = false;
+                        cmbCrypt.Visible = false;
                     }
                     else
                         ca55aa6f5242ce46deebb2a0c13d4d3f4 = false;
                     
-                    c33dfb085f9e54785baa1adfcd799c7f1.Text = dlg.FileName;
+                    txtPSTPath.Text = dlg.FileName;
                     // A new source pick resets this flag, so state from an earlier selection does
                     // not carry over.
-                    c67158ffa2bb467f218b75eaad7b98d28 = false;
+                    blCryptPossible = false;
                     strSourceDirectory = dlg.FileName;
                 }
             }
-            catch { cfa052389d8298b090ae1dd2cc4e8a7df.Visible = false; }
+            catch { lblPSTPath.Visible = false; }
         }
 
         private void txtSourcePath_TextChanged(object sender, EventArgs e)
@@ -223,6 +223,123 @@ namespace EltaTor
         {
         }
 
+        private void panelHero_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panelVerbose_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel5_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel7_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel8_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel9_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void Label27_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label24_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label25_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label26_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label28_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label5_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tabPage0_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tabPage1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void txtErrorLog_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkRefreshExtraction_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuSep1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripSeparator1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripSeparator2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuCopyright_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuPrintButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void chkCloseGraph_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void MainWindow_Activated(object sender, EventArgs e)
+        {
+        }
+
+        private void MainWindow_ResizeBegin(object sender, EventArgs e)
+        {
+        }
+
+        private void MainWindow_ResizeEnd(object sender, EventArgs e)
+        {
+        }
+
+        private void MainWindow_SizeChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void contextMenu_Opening(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void btnThanks_Click(object sender, EventArgs e)
+        {
+            grpError.Visible = false;
+        }
+
         private void lblragent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.Process.Start(new ProcessStartInfo("https://repo.example/rar-repair"));
@@ -243,7 +360,7 @@ namespace EltaTor
         {
             try
             {
-                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                if (this.panelRepair.InvokeRequired)
                 {
                     // Called from a worker thread, this re-posts the same call to the UI thread
                     // and returns. The re-entered call then passes the check and does the real
@@ -253,7 +370,7 @@ namespace EltaTor
                 }
                 else
                 {
-                    c28e46ef2e4db2f235eec1736959a0efb.Visible = true;
+                    lblPSTVersion.Visible = true;
                 }
             }
             catch
@@ -263,7 +380,7 @@ namespace EltaTor
             // marshalled, so in practice it falls through to the text update.
             try
             {
-                if (this.c28e46ef2e4db2f235eec1736959a0efb.InvokeRequired)
+                if (this.lblPSTVersion.InvokeRequired)
                 {
                     Invoke(new del_lblProgressStatus_Set(lblProgressStatus_Set), new object[] { lblText });
                     return;
@@ -284,7 +401,7 @@ namespace EltaTor
                             strText = strText.Remove(0, strText.Length - 50);
                             strText = "..." + strText;
                         }
-                        c28e46ef2e4db2f235eec1736959a0efb.Text = strText;
+                        lblPSTVersion.Text = strText;
                     }
                 }
             }
@@ -297,21 +414,21 @@ namespace EltaTor
         {
             try
             {
-                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                if (this.panelRepair.InvokeRequired)
                 {
                     Invoke(new del_ProgBarConversion_Set(progBarConversion_Set), new object[] { iVal });
                     return;
                 }
                 else
                 {
-                    c42816b08a916abd3bf4180971081a242.Visible = true;
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
-                    c28e46ef2e4db2f235eec1736959a0efb.Visible = false;
+                    progressBar2.Visible = true;
+                    lblPSTPath.Visible = true;
+                    lblPSTVersion.Visible = false;
                     // Zero and negative values are status codes rather than progress. They leave
                     // the bar's value unchanged, so a status message never resets the bar.
                     if (iVal > 0)
                     {
-                        c42816b08a916abd3bf4180971081a242.Value = iVal;
+                        progressBar2.Value = iVal;
                     }
                 }
             }
@@ -320,7 +437,7 @@ namespace EltaTor
             }
             try
             {
-                if (c51f3968c45a2936085973994ca16a109.InvokeRequired)
+                if (lblPSTPath.InvokeRequired)
                 {
                     Invoke(new del_ProgBarConversion_Set(progBarConversion_Set), new object[] { iVal });
                     return;
@@ -330,27 +447,27 @@ namespace EltaTor
                 // percentage for the current folder.
                 if (iVal == -1)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
-                    c51f3968c45a2936085973994ca16a109.Text = "Processing large file... please wait...";
+                    lblPSTPath.Visible = true;
+                    lblPSTPath.Text = "Processing large file... please wait...";
                 }
                 else if (iVal == 0)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
-                    c51f3968c45a2936085973994ca16a109.Text = "Scanning files...";
+                    lblPSTPath.Visible = true;
+                    lblPSTPath.Text = "Scanning files...";
                 }
                 else if (iVal == 1)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    lblPSTPath.Visible = true;
                     string str = string.Empty;
-                    str += c8bbce93f1f64cdc1cac6bd1490490b7e + " folder …" + "Please Wait...";
-                    c51f3968c45a2936085973994ca16a109.Text = str;
+                    str += strSourceDirectory + " folder …" + "Please Wait...";
+                    lblPSTPath.Text = str;
                 }
                 else if (iVal != -2)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    lblPSTPath.Visible = true;
                     string str = string.Empty;
-                    str += c8bbce93f1f64cdc1cac6bd1490490b7e + " folder …" + iVal.ToString() + "% complete" + " Please Wait...";
-                    c51f3968c45a2936085973994ca16a109.Text = str;
+                    str += strSourceDirectory + " folder …" + iVal.ToString() + "% complete" + " Please Wait...";
+                    lblPSTPath.Text = str;
                 }
             }
             catch
@@ -367,7 +484,7 @@ namespace EltaTor
         {
             try
             {
-                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                if (this.panelRepair.InvokeRequired)
                 {
                     Invoke(new del_lblProgressStatus_Set1(lblProgressStatus_Set1), new object[] { iVal });
                     return;
@@ -376,23 +493,23 @@ namespace EltaTor
                 {
                     if (iVal == -1)
                     {
-                        c51f3968c45a2936085973994ca16a109.Visible = true;
-                        c51f3968c45a2936085973994ca16a109.Text = "Cancelled by user.";
-                        c42816b08a916abd3bf4180971081a242.Visible = false;
+                        lblPSTPath.Visible = true;
+                        lblPSTPath.Text = "Cancelled by user.";
+                        progressBar2.Visible = false;
                     }
                     else if (iVal == -2)
                     {
-                        c51f3968c45a2936085973994ca16a109.Visible = true;
-                        c51f3968c45a2936085973994ca16a109.Text = "No EML or PST files found to convert.";
-                        c42816b08a916abd3bf4180971081a242.Visible = false;
+                        lblPSTPath.Visible = true;
+                        lblPSTPath.Text = "No EML or PST files found to convert.";
+                        progressBar2.Visible = false;
                     }
                     else
                     {
-                        c42816b08a916abd3bf4180971081a242.Visible = true;
-                        c51f3968c45a2936085973994ca16a109.Visible = true;
+                        progressBar2.Visible = true;
+                        lblPSTPath.Visible = true;
                         if (iVal > 0)
                         {
-                            c42816b08a916abd3bf4180971081a242.Value = iVal;
+                            progressBar2.Value = iVal;
                         }
                     }
                 }
@@ -402,7 +519,7 @@ namespace EltaTor
             }
             try
             {
-                if (c51f3968c45a2936085973994ca16a109.InvokeRequired)
+                if (lblPSTPath.InvokeRequired)
                 {
                     Invoke(new del_lblProgressStatus_Set1(lblProgressStatus_Set1), new object[] { iVal });
                     return;
@@ -411,34 +528,34 @@ namespace EltaTor
                 // produces the same visible result for those codes.
                 if (iVal == -1)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
-                    c51f3968c45a2936085973994ca16a109.Text = "Cancelled by user.";
-                    c42816b08a916abd3bf4180971081a242.Visible = false;
+                    lblPSTPath.Visible = true;
+                    lblPSTPath.Text = "Cancelled by user.";
+                    progressBar2.Visible = false;
                 }
                 else if (iVal == -2)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
-                    c51f3968c45a2936085973994ca16a109.Text = "No EML or PST files found to convert.";
-                    c42816b08a916abd3bf4180971081a242.Visible = false;
+                    lblPSTPath.Visible = true;
+                    lblPSTPath.Text = "No EML or PST files found to convert.";
+                    progressBar2.Visible = false;
                 }
                 else if (iVal == 0)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
-                    c51f3968c45a2936085973994ca16a109.Text = "Scanning files...";
+                    lblPSTPath.Visible = true;
+                    lblPSTPath.Text = "Scanning files...";
                 }
                 else if (iVal == 1)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    lblPSTPath.Visible = true;
                     string str = string.Empty;
                     str += " folder" + Environment.NewLine + "Please Wait...";
-                    c51f3968c45a2936085973994ca16a109.Text = str;
+                    lblPSTPath.Text = str;
                 }
                 else if (iVal > 1)
                 {
-                    c51f3968c45a2936085973994ca16a109.Visible = true;
+                    lblPSTPath.Visible = true;
                     string str = string.Empty;
                     str += "Converting... " + iVal.ToString() + " folders processed";
-                    c51f3968c45a2936085973994ca16a109.Text = str;
+                    lblPSTPath.Text = str;
                 }
             }
             catch
@@ -455,7 +572,7 @@ namespace EltaTor
         {
             try
             {
-                if (this.c6fd4db6a1f534fa56bdd584cf9885f15.InvokeRequired)
+                if (this.panelRepair.InvokeRequired)
                 {
                     Invoke(new del_Complete(Completed));
                     return;
@@ -464,16 +581,16 @@ namespace EltaTor
                 {
                     // Drops the reference held for the finished run, so a later run starts from
                     // null.
-                    c3f1dc737e1d3168b3b4a8c61b34c6aa7 = null;
-                    c10aa8e225711a711245909ec511545e5.Text = string.Empty;
-                    c7829dd4bbeed7bef58b699f2d9dee622.Enabled = true;
-                    c42816b08a916abd3bf4180971081a242.Visible = false;
-                    c51f3968c45a2936085973994ca16a109.Visible = false;
-                    c28e46ef2e4db2f235eec1736959a0efb.Visible = false;
-                    c7829dd4bbeed7bef58b699f2d9dee622.Text = "Convert";
-                    c9131459dd47ccfb91357cd078f389dcc = false;
-                    c10aa8e225711a711245909ec511545e5.Enabled = true;
-                    c52b55536a75eae3a722fa4adfd7622ae.Enabled = true;
+                    workerThread = null;
+                    textBox1.Text = string.Empty;
+                    btnConvert.Enabled = true;
+                    progressBar2.Visible = false;
+                    lblPSTPath.Visible = false;
+                    lblPSTVersion.Visible = false;
+                    btnConvert.Text = "Convert";
+                    blStopScanBkg = false;
+                    textBox1.Enabled = true;
+                    btnBack.Enabled = true;
                 }
             }
             catch
@@ -492,15 +609,15 @@ namespace EltaTor
                 #region Set Default Save Path
                 if (ca55aa6f5242ce46deebb2a0c13d4d3f4)
                 {
-                    c10aa8e225711a711245909ec511545e5.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                    c2ca6e09870a05e6e213dfcc59320a240.InitialDirectory = c10aa8e225711a711245909ec511545e5.Text;
+                    textBox1.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    saveFileDialog1.InitialDirectory = textBox1.Text;
                     DateTime dt = DateTime.Now;
                     // The timestamp runs from day down to second. Two runs started within the same
                     // second would therefore get the same output folder name.
                     string now = dt.ToString("dd_MM_yyyy_HH_mm_ss");
                     string strDefaultSavePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
-                    c10aa8e225711a711245909ec511545e5.Text = strDefaultSavePath;
+                    textBox1.Text = strDefaultSavePath;
                     this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
                 }
                 #endregion
@@ -521,15 +638,15 @@ namespace EltaTor
         /// </summary>
         private void btnOutputPath_Click(object sender, EventArgs e)
         {
-            if (cf59fa978cc084b587b63b8ba3146e967.ShowDialog() == DialogResult.OK)
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                c10aa8e225711a711245909ec511545e5.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                c2ca6e09870a05e6e213dfcc59320a240.InitialDirectory = c10aa8e225711a711245909ec511545e5.Text;
+                textBox1.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                saveFileDialog1.InitialDirectory = textBox1.Text;
                 DateTime dt = DateTime.Now;
                 string now = dt.ToString("dd_MM_yyyy_HH_mm_ss");
                 string strDefaultSavePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
-                c10aa8e225711a711245909ec511545e5.Text = strDefaultSavePath;
+                textBox1.Text = strDefaultSavePath;
                 this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
             }
         }
@@ -541,11 +658,11 @@ namespace EltaTor
                 string strMessage, strOutputPath, strError;
                 // When this flag is set, the controls are reset and the run ends before any folder
                 // is touched.
-                if (c0eefd35071ddcbf35b08783f85ed580a)
+                if (flag)
                 {
                     Completed();
                     strError = "This feature is not available in this version.";
-                    MessageBox.Show(strError, c9d8f53610db71dcbf027a82d02d7b5a4, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(strError, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.vendor.example/olmconverter.shtml"));
                     return;
                 }
@@ -576,7 +693,7 @@ namespace EltaTor
                                 strFileName += ".zip";
                             }
                         }
-                        string strOutputFile = c10aa8e225711a711245909ec511545e5.Text + "\\" + strFileName;
+                        string strOutputFile = textBox1.Text + "\\" + strFileName;
                         CompressionType compressionType = CompressionType.Deflate;
                         bool bFilesAdded = false;
                         ZipArchive archive = ZipArchive.Create();
@@ -620,12 +737,12 @@ namespace EltaTor
                 // The success message is shown even when individual folders failed, because those
                 // failures are swallowed inside the loop.
                 strMessage = "Conversion completed successfully.";
-                strMessage = strMessage + Environment.NewLine + "Output folder: " + c10aa8e225711a711245909ec511545e5.Text.Trim();
-                strOutputPath = c10aa8e225711a711245909ec511545e5.Text;
+                strMessage = strMessage + Environment.NewLine + "Output folder: " + textBox1.Text.Trim();
+                strOutputPath = textBox1.Text;
                 // Controls are reset before the message box, so the window is usable again while
                 // the completion notice is showing.
                 Completed();
-                TopMostMessageBox.Show(strMessage, c9d8f53610db71dcbf027a82d02d7b5a4);
+                TopMostMessageBox.Show(strMessage, strProductName);
                 // The path is quoted so a folder name with spaces reaches Explorer as one
                 // argument. Explorer is only started when the output folder exists.
                 if (Directory.Exists(strOutputPath))
@@ -635,6 +752,15 @@ namespace EltaTor
             {
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Opens the output folder in Explorer when it exists, as ConvertFolders does.
+        /// </summary>
+        private void btnOpenLast_Click(object sender, EventArgs e)
+        {
+            if (Directory.Exists(textBox1.Text))
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + textBox1.Text + "\"");
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace EltaTor
         } // End Class
 
         /// <summary>
-        /// Closing is refused while tScanner is non-null: the scanner is suspended only for the
+        /// Closing is refused while workerThread is non-null: the scanner is suspended only for the
         /// warning box and resumed afterwards, so the scan carries on and the user has to cancel it
         /// first.
         /// </summary>
@@ -68,18 +68,18 @@ namespace EltaTor
         {
             try
             {
-                if (tScanner != null)
+                if (workerThread != null)
                 {
-                    if (tScanner != null)
+                    if (workerThread != null)
                     {
-                        tScanner.Suspend();
+                        workerThread.Suspend();
                     }
 
                     string strMessage = global::EltaTor.Resources.Strings.MsgBoxProgressRunning;
                     MessageBoxButtons MsgButton = MessageBoxButtons.OK;
                     DialogResult result = MessageBox.Show(strMessage, strProductName, MsgButton, MessageBoxIcon.Warning);
-                    if (tScanner != null)
-                        tScanner.Resume();
+                    if (workerThread != null)
+                        workerThread.Resume();
                     e.Cancel = true;
                 }
                 else
@@ -146,8 +146,8 @@ namespace EltaTor
             {
                 Process objProcess = Process.Start(@Application.StartupPath + @"\OLMRepairAbout.exe", strApplicationPath);
                 objProcess.WaitForExit();
-                bool bResultKQL = RebuildKQL();
-                bool bResultFile = RebuildDatabase();
+                bool bResultKQL = licenseFileValidate();
+                bool bResultFile = Validate();
             }
         }
 
@@ -157,30 +157,30 @@ namespace EltaTor
         }
 
         /// <summary>
-        /// Runs on the UI thread through treeView1.Invoke. The result is handed back in the newNode
+        /// Runs on the UI thread through treeViewPST.Invoke. The result is handed back in the newNode
         /// field, not returned, so callers must read newNode right after the call and before any
         /// other Add1.
         /// </summary>
         public void Add1(TreeNode treeNodes, string strSource, int iImage, int yImage)
         {
-            lblTree.Text = strSource + @" / Scanning directory, please wait...";
+            lblPSTPath.Text = strSource + @" / Scanning directory, please wait...";
             // Strips the source root prefix so nodes show paths relative to it; text that does not
             // start with that root is kept unchanged.
             strSource = strSource.Replace(strSourceDirectory + @"\", @"");
 
             // Image 0 marks the root entry. It and the first node ever added go to the top level
             // of the tree; all other entries go under treeNodes, which then must not be null.
-            if (treeView1.Nodes.Count == 0 || iImage == 0)
+            if (treeViewPST.Nodes.Count == 0 || iImage == 0)
             {
-                newNode = treeView1.Nodes.Add(strSource, strSource, iImage, yImage);
-                treeView1.SelectedNode = treeView1.Nodes[0];
-                treeView1.Focus();
+                newNode = treeViewPST.Nodes.Add(strSource, strSource, iImage, yImage);
+                treeViewPST.SelectedNode = treeViewPST.Nodes[0];
+                treeViewPST.Focus();
             }
             else
             {
                 newNode = treeNodes.Nodes.Add(strSource, strSource, iImage, yImage);
             }
-            treeView1.ExpandAll();
+            treeViewPST.ExpandAll();
         }
 
         //
@@ -204,9 +204,9 @@ namespace EltaTor
                     strAdd = strFiles[iFiles];
 
                     string strFile = string.Empty;
-                    // The file name is taken after the last backslash; a path with no backslash
+                    // The file name is taken after the last separator; a path with no separator
                     // gives an empty name.
-                    int iPosition = strAdd.ToString().LastIndexOf('\\');
+                    int iPosition = strAdd.ToString().LastIndexOf(Path.DirectorySeparatorChar);
 
                     if (iPosition != -1)
                     {
@@ -234,7 +234,7 @@ namespace EltaTor
                         strAdd = directories[iii];
 
                         string strSubDirectoryName = string.Empty;
-                        int iPosition = strAdd.ToString().LastIndexOf('\\');
+                        int iPosition = strAdd.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (iPosition != -1)
                         {
                             strSubDirectoryName = strAdd.ToString().Substring(iPosition + 1);
@@ -374,7 +374,7 @@ namespace EltaTor
                     {
                         // The tree is changed only on its own thread; Invoke blocks until Add1 has
                         // set newNode, and tCNode is read from that.
-                        object result = treeView1.Invoke(new Add(Add1), tCurrentNode, strData, iImage, iImage);
+                        object result = treeViewPST.Invoke(new Add(Add1), tCurrentNode, strData, iImage, iImage);
                         tCNode = newNode;
                     }
                     else
@@ -433,14 +433,14 @@ namespace EltaTor
 
                     // Passing image 0 makes Add1 add this as a top-level root node whatever the
                     // tree already holds.
-                    var result = treeView1.Invoke(new Add(Add1), null, strSourceDirectory + @"  -  " + iFiles + @" files", 0, 0);
+                    var result = treeViewPST.Invoke(new Add(Add1), null, strSourceDirectory + @"  -  " + iFiles + @" files", 0, 0);
 
                     TreeNode tCurrentNode = newNode;
                     tCurrentNode.Tag = strSourceDirectory;
 
-                    // The scan starts from lblDirectory.Text, not strSourceDirectory; the callers
+                    // The scan starts from txtPSTPath.Text, not strSourceDirectory; the callers
                     // keep the two in step before calling FillTree.
-                    ScanForFiles(lblDirectory.Text, tCurrentNode);
+                    ScanForFiles(txtPSTPath.Text, tCurrentNode);
 
                     FillTreeFerme();
                 }
@@ -460,27 +460,27 @@ namespace EltaTor
         {
             try
             {
-                if (this.treeView1.InvokeRequired == false)
+                if (this.treeViewPST.InvokeRequired == false)
                 {
-                    ScanDirectoryFile.Visible = false;
+                    btnStopProcess.Visible = false;
                     // Clearing the flag here means a cancel only affects the scan that was
                     // running.
                     blStopScanBkg = false;
-                    ProgressWorker.Visible = false;
-                    treeView1.Sort();
+                    lblPSTPath.Visible = false;
+                    treeViewPST.Sort();
 
-                    if (this.treeView1.Nodes.Count > 0)
+                    if (this.treeViewPST.Nodes.Count > 0)
                     {
-                        strSelectedNode = treeView1.Nodes[0].FullPath;
-                        treeView1.ExpandAll();
-                        treeView1.SelectedNode = this.treeView1.Nodes[0];
-                        treeView1.Focus();
+                        strSelectedNode = treeViewPST.Nodes[0].FullPath;
+                        treeViewPST.ExpandAll();
+                        treeViewPST.SelectedNode = this.treeViewPST.Nodes[0];
+                        treeViewPST.Focus();
                     }
                     else
                     {
                         strSelectedNode = strSourceDirectory;
-                        treeView1.ExpandAll();
-                        treeView1.Focus();
+                        treeViewPST.ExpandAll();
+                        treeViewPST.Focus();
                     }
                 }
                 else
@@ -499,9 +499,9 @@ namespace EltaTor
         {
             try
             {
-                if (this.treeView1.InvokeRequired == false)
+                if (this.treeViewPST.InvokeRequired == false)
                 {
-                    lblDirectory.Text = strData;
+                    txtPSTPath.Text = strData;
                 }
                 else
                 {
@@ -519,9 +519,9 @@ namespace EltaTor
         {
             try
             {
-                if (this.treeView1.InvokeRequired == false)
+                if (this.treeViewPST.InvokeRequired == false)
                 {
-                    this.lblTree.Text = strData;
+                    this.lblPSTPath.Text = strData;
                 }
                 else
                 {
@@ -534,6 +534,15 @@ namespace EltaTor
 
             }
         }
+        /// <summary>
+        /// Clears the extraction folder's files when asked to.
+        /// </summary>
+        private void btnClearRAR(bool blClear)
+        {
+            if (blClear)
+                RemoveFilesBeneath(textBox1.Text);
+        }
+
         /// <summary>
         /// Walks strFolder and its subfolders. Files are deleted only in folders holding more than
         /// 25 files, e.g. 40 files makes iPlus 15.
@@ -595,9 +604,9 @@ namespace EltaTor
             try
             {
 
-                if (cbQuarantine.Checked == true && blCryptPossible == true)
+                if (chkRefreshExtraction.Checked == true && blCryptPossible == true)
                 {
-                    string[] strOpenFileNames = oOpenFile.FileNames;
+                    string[] strOpenFileNames = openFileDialog2.FileNames;
                     int iMax = strOpenFileNames.Length;
                     for (int i = 0; i < iMax; i++)
                     {
@@ -605,7 +614,7 @@ namespace EltaTor
                         strRarSource = strFile;
 
                         string strFileName = string.Empty;
-                        int iPosition = strFile.ToString().LastIndexOf('\\');
+                        int iPosition = strFile.ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (iPosition != -1)
                         {
                             strFileName = strFile.ToString().Substring(iPosition + 1);
@@ -613,7 +622,7 @@ namespace EltaTor
 
                         try
                         {
-                            string strFolder = lblQuarantineLocation.Text;
+                            string strFolder = textBox1.Text;
                             try
                             {
                                 // The sandbox root is wiped and recreated only before the first
@@ -662,10 +671,10 @@ namespace EltaTor
                                     {
                                         uSetInfo2Bkg(@"Extracting " + strFileName + @" ...");
                                         {
-                                            // The archive is also stored in objArchiveFile so the
+                                            // The archive is also stored in iDtypeFilter so the
                                             // cancel button can set its stop flag while extraction
                                             // runs.
-                                            using (ArchiveFile archiveFile = objArchiveFile = new ArchiveFile(strFile))
+                                            using (ArchiveFile archiveFile = iDtypeFilter = new ArchiveFile(strFile))
                                             {
                                                 archiveFile.Extract(strFolder, false);
                                             }
@@ -742,42 +751,42 @@ namespace EltaTor
 
                 // Only a file pick is recorded here. The extraction waits for the background
                 // worker, and blCryptPossible true marks the source as archives.
-                DialogResult result = oOpenFile.ShowDialog();
+                DialogResult result = openFileDialog2.ShowDialog();
                 if (result != DialogResult.Cancel)
                 {
                     blSourceIsDirectory = false;
                     blCryptPossible = true;
 
-                    if (cbQuarantine.Checked == true)
+                    if (chkRefreshExtraction.Checked == true)
                     {
-                        optionQT.Visible = false;
-                        lblQuarantineLocation.Visible = false;
+                        label3.Visible = false;
+                        textBox1.Visible = false;
                         cmbCrypt.Visible = false;
                     }
 
-                    string[] strOpenFileNames = oOpenFile.FileNames;
+                    string[] strOpenFileNames = openFileDialog2.FileNames;
                     int iMax = strOpenFileNames.Length;
                     if (iMax > 0)
                     {
-                        int iPos = strOpenFileNames[0].ToString().LastIndexOf('\\');
+                        int iPos = strOpenFileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (iPos != -1)
                         {
                             string strFileDirectory = strOpenFileNames[0].Substring(0, iPos);
                             // The folder of the first selected file is shown as the current
                             // directory; the other files may lie elsewhere.
-                            lblDirectory.Text = strFileDirectory;
+                            txtPSTPath.Text = strFileDirectory;
                         }
                     }
                 }
             }
             catch
             {
-                ProgressWorker.Visible = false;
+                lblPSTPath.Visible = false;
             }
         }
 
        /// <summary>
-       /// Cancelling sets the shared stop flags and then aborts tScanner. Answering No clears
+       /// Cancelling sets the shared stop flags and then aborts workerThread. Answering No clears
        /// blStopScanBkg.
        /// </summary>
        private void ScanDirectoryFile_Click(object sender, EventArgs e)
@@ -792,9 +801,9 @@ namespace EltaTor
                 blStopScanBkg = true;
                 try
                 {
-                    if (objArchiveFile != null)
+                    if (iDtypeFilter != null)
                     {
-                        objArchiveFile.blStopButton = true;
+                        iDtypeFilter.blStopButton = true;
                     }
                 }
                 catch
@@ -803,11 +812,11 @@ namespace EltaTor
                 }
                 try
                 {
-                    if (tScanner != null)
+                    if (workerThread != null)
                     {
                         // Thread.Abort can end the scanner thread in the middle of any step, so
                         // FillTreeFerme may never run after a cancel.
-                        tScanner.Abort();
+                        workerThread.Abort();
                     }
                 }
                 catch
@@ -822,14 +831,14 @@ namespace EltaTor
 
         private void cmbCrypt_SelectedIndexChanged(object sender, EventArgs e)
         {
-            optionQT.Visible = false;
-            lblQuarantineLocation.Visible = false;
+            label3.Visible = false;
+            textBox1.Visible = false;
             cmbCrypt.Visible = false;
 
 
-            if (cbQuarantine.Checked == true)
+            if (chkRefreshExtraction.Checked == true)
             {
-                if (lblDirectory.Text.Length > 0)
+                if (txtPSTPath.Text.Length > 0)
                 {
                     // When a directory is chosen, the source counts as a directory exactly when no
                     // archive is pending.
@@ -842,8 +851,8 @@ namespace EltaTor
                 if (blCryptPossible == true)
                 {
 
-                    optionQT.Visible = false;
-                    lblQuarantineLocation.Visible = false;
+                    label3.Visible = false;
+                    textBox1.Visible = false;
                     cmbCrypt.Visible = false;
 
                 }
@@ -862,7 +871,7 @@ namespace EltaTor
                 {
                     blSourceIsDirectory = true;
 
-                    lblDirectory.Text = folderSelectDialog1.FileName;
+                    txtPSTPath.Text = folderSelectDialog1.FileName;
 
                     blCryptPossible = false;
                     strSourceDirectory = folderSelectDialog1.FileName;
@@ -871,7 +880,7 @@ namespace EltaTor
             }
             catch
             {
-                ProgressWorker.Visible = false;
+                lblPSTPath.Visible = false;
             }
         }
         private void bouton6_Click(object sender, EventArgs e)
@@ -884,7 +893,7 @@ namespace EltaTor
             try
             {
                 FolderSelect.FolderSelectDialog folderDlg = new FolderSelect.FolderSelectDialog();
-                folderDlg.InitialDirectory = lblQuarantineLocation.Text;
+                folderDlg.InitialDirectory = textBox1.Text;
                 if (folderDlg.ShowDialog())
                 {
                     // A drive root such as "C:\" (3 characters or fewer) gets a subfolder
@@ -892,9 +901,9 @@ namespace EltaTor
                     // get a trailing backslash, and the worker then adds a second one before the
                     // file name.
                     if (folderDlg.FileName.Length > 3)
-                        lblQuarantineLocation.Text = folderDlg.FileName + @"\";
+                        textBox1.Text = folderDlg.FileName + @"\";
                     else
-                        lblQuarantineLocation.Text = folderDlg.FileName + @"EltaTor\";
+                        textBox1.Text = folderDlg.FileName + @"EltaTor\";
                 }
             }
             catch
@@ -904,10 +913,10 @@ namespace EltaTor
 
         private void ExpandRootNode()
         {
-            // Assumes tnRoot has at least one child; Nodes[0].Nodes[0] throws if it has none.
-            int iIndex = treeView1.Nodes.Add(tnRoot);
-            treeView1.Nodes[0].Expand();
-            treeView1.Nodes[0].Nodes[0].Expand();
+            // Assumes rootNode has at least one child; Nodes[0].Nodes[0] throws if it has none.
+            int iIndex = treeViewPST.Nodes.Add(rootNode);
+            treeViewPST.Nodes[0].Expand();
+            treeViewPST.Nodes[0].Nodes[0].Expand();
         }
 
         /// <summary>
@@ -924,5 +933,10 @@ namespace EltaTor
         private delegate void _Close();
         private delegate void _SetInfo2(string strData);
         private delegate void _SetScreen(int iScreenNo);
+        private delegate void GetFirstLoadWindow(int step);
+        private delegate void del_lblProgressStatus_Set(string lblText);
+        private delegate void del_ProgBarConversion_Set(int iVal);
+        private delegate void del_lblProgressStatus_Set1(int iVal);
+        private delegate void del_Complete();
     } // End Of Class
 }

@@ -26,7 +26,7 @@ namespace EltaTor
 		private System.Threading.Thread workerThread;
 		private string outputFolder;
 		private System.Windows.Forms.TreeNode rootNode;
-		private System.Windows.Forms.TabControl tabPage1;
+		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.TabPage tabPageMain;
 		private System.Windows.Forms.Button buttonExcel;
 		private System.Windows.Forms.ImageList imageList1;
@@ -126,12 +126,29 @@ namespace EltaTor
 		private int step = 1;
 		private Stopwatch stopwatch = new Stopwatch();
 		private System.ComponentModel.IContainer components = null;
+		private string strProductName = "OLM Converter Wizard";
+		private string strWebSite = "http://www.vendor.example/olmconverter.shtml";
+		private string strApplicationPath = Application.StartupPath;
+		private bool blStopScanBkg = false;
+		private bool blSourceIsDirectory = false;
+		private bool blCryptPossible = false;
+		private bool blSandboxCreated = false;
+		private bool blClearDirectory = false;
+		private bool blRarCleared = false;
+		private int iScannedFiles = 0;
+		private System.Windows.Forms.TreeNode newNode;
+		private string strSelectedNode = string.Empty;
+		private string strRarSource = string.Empty;
+		private List<string> lstFilesDeleted = new List<string>();
+		private string cec185150413a793640ad8d00e138cf66 = "Outlook";
+		private string cbc5cf1fcfc2d17b2ce047d0e748c6e74 = string.Empty;
+		private bool ca55aa6f5242ce46deebb2a0c13d4d3f4 = false;
 		
 		public MainWindow()
 		{
 			InitializeComponent();
 			
-			richTextBoxGCAD.Rtf=@"{\rtf1\ansi\ansicpg1252\deff0\nouicompat\deflang1033{\fonttbl{\f0\fswiss\fcharset0 Verdana;}}
+			txtErrorLog.Rtf=@"{\rtf1\ansi\ansicpg1252\deff0\nouicompat\deflang1033{\fonttbl{\f0\fswiss\fcharset0 Verdana;}}
 {\colortbl ;\red23\green49\blue76;\red255\green0\blue0;\red255\green0\blue255;\red138\green235\blue213;\red255\green255\blue255;}
 {\*\generator Riched20 10.0.19592}\viewkind4\uc1 
 \pard\sl240\slmult1\qc\cf1\f0\fs20\b DDL File Migration Tool      }{\b\fs17\lang1033\par
@@ -344,7 +361,7 @@ Using Configuration file :\par
 					// start with one.
 					selectedPath_FTP = pathtemp;
 					selectedPath_FTP += OLMConverter_extract_setting_32.Resource1.RARTempOutput;
-					txtFTPPath.Text = selectedPath_FTP;
+					textBox1.Text = selectedPath_FTP;
 					// This subfolder is created only after the parent has been emptied, so it
 					// always starts out empty as well.
 					if (!Directory.Exists(selectedPath_FTP))
@@ -400,38 +417,38 @@ Using Configuration file :\par
 						// Step 1 (overview) shows only the rich-text help and hides every input
 						// control.
 						case 1:
-							tabPage1.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableOverview;
+							tabControl.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableOverview;
 
-							richTextBoxGCAD.Visible = true;
-							buttonExcel.Visible = false;
-							labelLocalExcel.Visible = false;
-							textExcel.Visible = false;
+							txtErrorLog.Visible = true;
+							button2.Visible = false;
+							lblPSTOpened.Visible = false;
+							txtPSTPath.Visible = false;
 							buttonLogFolder.Visible = false;
-							CreateCheckbox.Visible = false;
-							lblFTP.Visible = false;
-							txtFTPPath.Visible = false;
+							chkRefreshExtraction.Visible = false;
+							label3.Visible = false;
+							textBox1.Visible = false;
 							btnFTPFolder.Visible = false;
-							lblCheckbox.Visible = false;
-							btnExtractExcel.Visible = false;
-							lblStatus.Visible = false;
-							panelExcel.Visible = false;
-							treeView.Visible = false;
+							label1.Visible = false;
+							btnPull.Visible = false;
+							lblProcessing.Visible = false;
+							panelHero.Visible = false;
+							treeViewPST.Visible = false;
 							panel1.Visible = false;
-							groupBox1.Visible = false;
+							grpError.Visible = false;
 							buttonSettingPage.Visible = false;
 							break;
 						// Step 2 (basic details) shows the Excel inputs. Controls not listed here
 						// keep whatever visibility the previous step left them with.
 						case 2:
-							tabPage1.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableBasicDetails;
-							buttonExcel.Visible = true;
-							panelExcel.Visible = true;
-							textExcel.Visible = true;
-							lblFTP.Visible = false;
-							txtFTPPath.Visible = false;
+							tabControl.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableBasicDetails;
+							button2.Visible = true;
+							panelHero.Visible = true;
+							txtPSTPath.Visible = true;
+							label3.Visible = false;
+							textBox1.Visible = false;
 							btnFTPFolder.Visible = false;
 
-							if (CreateCheckbox.Checked)
+							if (chkRefreshExtraction.Checked)
 							{
 								// This runs only once per reopen: the first flag is cleared here
 								// and flagFileopenagain is latched on. Later passes then only hide
@@ -443,7 +460,7 @@ Using Configuration file :\par
 									// FileNames comes from the last use of the Excel dialog. It is
 									// empty if the dialog was never accepted, which the count
 									// check guards against.
-									string[] files = openFileDialogExcel.FileNames;
+									string[] files = openFileDialog2.FileNames;
 									int cntr = files.Length;
 									if (cntr > 0)
 									{
@@ -451,29 +468,29 @@ Using Configuration file :\par
 										// The folder is taken as everything before the last
 										// backslash of the first selected file. For example,
 										// "C:\\data\\a.xlsx" gives "C:\\data". A name with no
-										// backslash leaves textExcel unchanged.
+										// backslash leaves txtPSTPath unchanged.
 										int last = files[0].ToString().LastIndexOf('\\');
 										if (last != -1)
 										{
 											string newfolder = files[0].Substring(0, last);
-											textExcel.Text = newfolder;
+											txtPSTPath.Text = newfolder;
 										}
 									}
 								}
 								if (flagFileopenagain)
 								{
-									lblFTP.Visible = false;
-									txtFTPPath.Visible = false;
+									label3.Visible = false;
+									textBox1.Visible = false;
 									btnFTPFolder.Visible = false;
 								}
 							}
 
-							btnExtractExcel.Visible = true;
-							labelLocalExcel.Visible = true;
-							richTextBoxGCAD.Visible = false;
-							treeView.Visible = false;
+							btnPull.Visible = true;
+							lblPSTOpened.Visible = true;
+							txtErrorLog.Visible = false;
+							treeViewPST.Visible = false;
 							panel1.Visible = false;
-							groupBox1.Visible = false;
+							grpError.Visible = false;
 							buttonSettingPage.Visible = false;
 							break;
 						// Step 3 (relationship details) shows the tree and changes the Next button
@@ -481,38 +498,38 @@ Using Configuration file :\par
 						case 3:
 							if (flagFileopenagain)
 							{
-								lblFTP.Visible = false;
-								txtFTPPath.Visible = false;
+								label3.Visible = false;
+								textBox1.Visible = false;
 								btnFTPFolder.Visible = false;
 							}
-							tabPage1.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableRelationshipDetails;
-							treeView.Visible = true;
-							buttonExcel.Visible = true;
-							panelExcel.Visible = true;
+							tabControl.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableRelationshipDetails;
+							treeViewPST.Visible = true;
+							button2.Visible = true;
+							panelHero.Visible = true;
 
-							textExcel.Visible = false;
+							txtPSTPath.Visible = false;
 							buttonLogFolder.Visible = false;
-							CreateCheckbox.Visible = false;
-							lblFTP.Visible = false;
-							txtFTPPath.Visible = false;
+							chkRefreshExtraction.Visible = false;
+							label3.Visible = false;
+							textBox1.Visible = false;
 							btnFTPFolder.Visible = false;
-							lblCheckbox.Visible = false;
-							btnExtractExcel.Visible = false;
-							lblStatus.Visible = false;
-							richTextBoxGCAD.Visible = false;
-							labelLocalExcel.Visible = false;
+							label1.Visible = false;
+							btnPull.Visible = false;
+							lblProcessing.Visible = false;
+							txtErrorLog.Visible = false;
+							lblPSTOpened.Visible = false;
 							panel1.Visible = false;
-							btnNext.Text = OLMConverter_extract_setting_32.Resource1.Continue1;
+							btnConvert.Text = OLMConverter_extract_setting_32.Resource1.Continue1;
 
 							break;
 						// Step 4 (review) shows the log/progress panel, changes Next into the
 						// extract action and fills the file list. GetFileInfo runs every time step
 						// 4 is shown.
 						case 4:
-							tabPage1.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableReview;
+							tabControl.TabPages[0].Text = OLMConverter_extract_setting_32.Resource1.ExtractTableReview;
 							panel1.Visible = true;
-							treeView.Visible = false;
-							btnNext.Text = OLMConverter_extract_setting_32.Resource1.btnExtract;
+							treeViewPST.Visible = false;
+							btnConvert.Text = OLMConverter_extract_setting_32.Resource1.btnExtract;
 
 							GetFileInfo();
 							break;
@@ -551,6 +568,29 @@ Using Configuration file :\par
 				}
 			}
 			return -1;
+		}
+
+		/// <summary>
+		/// Lists the selected files that exist with their sizes and shows their count and total.
+		/// </summary>
+		private void GetFileInfo()
+		{
+			directoryInfo.Clear();
+			long lTotalSize = 0;
+			foreach (string strFile in srcMboxOnlyFiles)
+			{
+				if (File.Exists(strFile))
+				{
+					FolderInfoClass info = new FolderInfoClass();
+					info.FilePath = strFile;
+					info.FileSize = new FileInfo(strFile).Length;
+					directoryInfo.Add(info);
+					lTotalSize += info.FileSize;
+				}
+			}
+			fileCount = directoryInfo.Count;
+			strTotalSize = lTotalSize.ToString();
+			lblProgressStatus_Set(fileCount + " files, " + strTotalSize + " bytes");
 		}
 
 	}

@@ -88,6 +88,13 @@ namespace EltaTor
             openFileDialog1 = new OpenFileDialog();
             backgroundWorker1 = new BackgroundWorker();
             openFileDialog2 = new OpenFileDialog();
+            btnBack = new Button();
+            cmbCrypt = new ComboBox();
+            buttonLogFolder = new Button();
+            btnFTPFolder = new Button();
+            buttonSettingPage = new Button();
+            BtnBrowseFTP = new Button();
+            btnCreateFTP = new Button();
             tabControl.SuspendLayout();
             tabPage1.SuspendLayout();
             panelHero.SuspendLayout();
@@ -121,11 +128,11 @@ namespace EltaTor
             // 
             // tabPage1
             // 
-            tabPage1.Controls.Add(btnConvert);
-            tabPage1.Controls.Add(btnOutput);
+            panel4.Controls.Add(btnConvert);
+            panel4.Controls.Add(btnOutput);
             tabPage1.Controls.Add(panelHero);
             tabPage1.Controls.Add(txtErrorLog);
-            tabPage1.Controls.Add(btnShowOut);
+            panel4.Controls.Add(btnShowOut);
             tabPage1.Controls.Add(panelVerbose);
             tabPage1.Controls.Add(label25);
             tabPage1.Controls.Add(panel4);
@@ -148,7 +155,7 @@ namespace EltaTor
             btnConvert.Font = new System.Drawing.Font("Segoe UI", 9.75F, FontStyle.Bold);
             btnConvert.ImageKey = "cyan_check_mark2.png";
             btnConvert.ImageList = imageList;
-            btnConvert.Location = new Point(671, 440);
+            btnConvert.Location = new Point(671, 19);
             btnConvert.Margin = new Padding(4);
             btnConvert.Name = "btnConvert";
             btnConvert.Size = new Size(131, 39);
@@ -156,7 +163,7 @@ namespace EltaTor
             btnConvert.Text = "CON&VERT";
             btnConvert.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnConvert.UseVisualStyleBackColor = false;
-            btnConvert.Click += btnConvert_Click;
+            btnConvert.Click += btnNext_Click;
             // 
             // imageList
             // 
@@ -172,7 +179,7 @@ namespace EltaTor
             btnOutput.ForeColor = Color.Black;
             btnOutput.ImageKey = "cyan_check_mark2.png";
             btnOutput.ImageList = imageList;
-            btnOutput.Location = new Point(528, 440);
+            btnOutput.Location = new Point(528, 19);
             btnOutput.Margin = new Padding(4);
             btnOutput.Name = "btnOutput";
             btnOutput.Size = new Size(131, 39);
@@ -180,7 +187,7 @@ namespace EltaTor
             btnOutput.Text = "OUTPUT";
             btnOutput.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnOutput.UseVisualStyleBackColor = false;
-            btnOutput.Click += btnOutput_Click;
+            btnOutput.Click += btnOutputPath_Click;
             // 
             // panelHero
             // 
@@ -191,13 +198,13 @@ namespace EltaTor
             panelHero.Controls.Add(textBox1);
             panelHero.Controls.Add(label1);
             panelHero.Controls.Add(chkRefreshExtraction);
+            panelHero.Controls.Add(treeViewPST);
             panelHero.Controls.Add(panelRepair);
             panelHero.Controls.Add(lblProcessing);
             panelHero.Controls.Add(btnAbort);
             panelHero.Controls.Add(btnExtract);
             panelHero.Controls.Add(txtPSTOutputPath);
             panelHero.Controls.Add(lblPSTOut);
-            panelHero.Controls.Add(treeViewPST);
             panelHero.Dock = DockStyle.Fill;
             panelHero.Location = new Point(4, 4);
             panelHero.Margin = new Padding(4);
@@ -222,7 +229,7 @@ namespace EltaTor
             btnPull.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnPull.UseVisualStyleBackColor = false;
             btnPull.Visible = false;
-            btnPull.Click += btnPull_Click;
+            btnPull.Click += btnBrowser_Click;
             // 
             // grpError
             // 
@@ -333,7 +340,7 @@ namespace EltaTor
             label1.TabIndex = 98;
             label1.Text = ">>PST";
             label1.Visible = false;
-            label1.Click += label1_Click_1;
+            label1.Click += bouton6_Click;
             // 
             // chkRefreshExtraction
             // 
@@ -398,7 +405,7 @@ namespace EltaTor
             button2.Size = new Size(37, 36);
             button2.TabIndex = 116;
             button2.UseVisualStyleBackColor = false;
-            button2.Click += button2_Click;
+            button2.Click += btnGKeyExternalRead_Click;
             // 
             // lblPSTOpened
             // 
@@ -476,7 +483,7 @@ namespace EltaTor
             btnAbort.Text = "STOP";
             btnAbort.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnAbort.UseVisualStyleBackColor = true;
-            btnAbort.Click += btnAbort_Click;
+            btnAbort.Click += ScanDirectoryFile_Click;
             // 
             // btnExtract
             // 
@@ -491,7 +498,7 @@ namespace EltaTor
             btnExtract.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnExtract.UseVisualStyleBackColor = true;
             btnExtract.Visible = false;
-            btnExtract.Click += btnExtract_Click;
+            btnExtract.Click += btnAddfile_Click;
             // 
             // txtPSTOutputPath
             // 
@@ -535,7 +542,7 @@ namespace EltaTor
             treeViewPST.SelectedImageIndex = 0;
             treeViewPST.Size = new Size(811, 417);
             treeViewPST.TabIndex = 24;
-            treeViewPST.AfterCheck += treeViewPST_AfterCheck;
+            treeViewPST.AfterCheck += treeView1_AfterSelect;
             // 
             // imageList1
             // 
@@ -587,7 +594,7 @@ namespace EltaTor
             btnShowOut.Font = new System.Drawing.Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             btnShowOut.ImageKey = "outlook.png";
             btnShowOut.ImageList = imageList;
-            btnShowOut.Location = new Point(19, 441);
+            btnShowOut.Location = new Point(19, 20);
             btnShowOut.Margin = new Padding(4);
             btnShowOut.Name = "btnShowOut";
             btnShowOut.Size = new Size(56, 39);
@@ -595,7 +602,7 @@ namespace EltaTor
             btnShowOut.Text = "SHOW";
             btnShowOut.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnShowOut.UseVisualStyleBackColor = false;
-            btnShowOut.Click += btnShowOut_Click;
+            btnShowOut.Click += btnOpenLast_Click;
             // 
             // panelVerbose
             // 
@@ -725,6 +732,7 @@ namespace EltaTor
             panel4.BackColor = Color.OldLace;
             panel4.Controls.Add(btnOpenLast);
             panel4.Controls.Add(btnStopProcess);
+            panel4.Controls.Add(btnBack);
             panel4.Dock = DockStyle.Bottom;
             panel4.Location = new Point(4, 421);
             panel4.Margin = new Padding(4);
@@ -759,7 +767,31 @@ namespace EltaTor
             btnStopProcess.Text = "STOP";
             btnStopProcess.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnStopProcess.UseVisualStyleBackColor = false;
-            btnStopProcess.Click += btnStopProcess_Click;
+            btnStopProcess.Click += ScanDirectoryFile_Click;
+            // 
+            // btnBack
+            // 
+            btnBack.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnBack.BackColor = Color.Transparent;
+            btnBack.Font = new System.Drawing.Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            btnBack.Location = new Point(404, 19);
+            btnBack.Margin = new Padding(4);
+            btnBack.Name = "btnBack";
+            btnBack.Size = new Size(116, 39);
+            btnBack.TabIndex = 30;
+            btnBack.Text = "BACK";
+            btnBack.UseVisualStyleBackColor = false;
+            btnBack.Click += btnBack_Click;
+            // 
+            // cmbCrypt
+            // 
+            cmbCrypt.Name = "cmbCrypt";
+            cmbCrypt.SelectedIndexChanged += cmbCrypt_SelectedIndexChanged;
+            // 
+            // btnFTPFolder
+            // 
+            btnFTPFolder.Name = "btnFTPFolder";
+            btnFTPFolder.Click += btnQuarantineLocation_Click;
             // 
             // tabPage0
             // 
@@ -805,7 +837,7 @@ namespace EltaTor
             linkLabel3.TabIndex = 21;
             linkLabel3.TabStop = true;
             linkLabel3.Text = "https://www.linkedin.com/in/sample-profile";
-            linkLabel3.LinkClicked += LinkLabel3_LinkClicked;
+            linkLabel3.LinkClicked += llbGithub_LinkClicked;
             // 
             // label22
             // 
@@ -829,7 +861,7 @@ namespace EltaTor
             linkLabel2.TabIndex = 19;
             linkLabel2.TabStop = true;
             linkLabel2.Text = "https://github.com/EltaTor";
-            linkLabel2.LinkClicked += linkLabel2_LinkClicked;
+            linkLabel2.LinkClicked += lblragent_LinkClicked;
             // 
             // label21
             // 
@@ -955,7 +987,7 @@ namespace EltaTor
             // 
             mnuOutFolder.Name = "mnuOutFolder";
             mnuOutFolder.Size = new Size(32, 19);
-            mnuOutFolder.Click += mnuHome_Click;
+            mnuOutFolder.Click += btnOpenLast_Click;
             // 
             // mnuSep1
             // 
@@ -967,7 +999,7 @@ namespace EltaTor
             // 
             mnuCustomOutput.Name = "mnuCustomOutput";
             mnuCustomOutput.Size = new Size(32, 19);
-            mnuCustomOutput.Click += mnuObligations_Click;
+            mnuCustomOutput.Click += btnOutputPath_Click;
             // 
             // mnuSep2
             // 
@@ -979,7 +1011,7 @@ namespace EltaTor
             // 
             mnuHelpWebsite.Name = "mnuHelpWebsite";
             mnuHelpWebsite.Size = new Size(32, 19);
-            mnuHelpWebsite.Click += btnEthics_Click;
+            mnuHelpWebsite.Click += btnFeedback_Click;
             // 
             // mnuBmc
             // 
@@ -1046,8 +1078,8 @@ namespace EltaTor
             StartPosition = FormStartPosition.CenterScreen;
             Text = "OLM Converter Wizard";
             Activated += MainWindow_Activated;
-            FormClosing += MainWindow_FormClosing;
-            Load += MainWindow_Load;
+            FormClosing += frmMainWindow_FormClosing;
+            Load += frmOLMConverter_Load;
             ResizeBegin += MainWindow_ResizeBegin;
             ResizeEnd += MainWindow_ResizeEnd;
             SizeChanged += MainWindow_SizeChanged;
@@ -1070,5 +1102,67 @@ namespace EltaTor
             ResumeLayout(false);
             PerformLayout();
         }
+
+        private TabControl tabControl;
+        private Button btnConvert;
+        private ImageList imageList;
+        private Button btnOutput;
+        private Panel panelHero;
+        private Button btnPull;
+        private GroupBox grpError;
+        private Button button1;
+        private Label lblError;
+        private ProgressBar progressBar;
+        private PictureBox picError;
+        private TextBox textBox1;
+        private CheckBox chkRefreshExtraction;
+        private Panel panelRepair;
+        private Label lblPSTVersion;
+        private Button button2;
+        private Label lblPSTOpened;
+        private TextBox txtPSTPath;
+        private Label lblPSTPath;
+        private Label lblProcessing;
+        private Button btnAbort;
+        private Button btnExtract;
+        private TextBox txtPSTOutputPath;
+        private Label lblPSTOut;
+        private TreeView treeViewPST;
+        private RichTextBox txtErrorLog;
+        private Button btnShowOut;
+        private Panel panelVerbose;
+        private Label label26;
+        private Panel panel7;
+        private Panel panel8;
+        private Label label28;
+        private Panel panel9;
+        private Label label27;
+        private Panel panel5;
+        private Label label24;
+        private Panel panel4;
+        private Label label25;
+        private Button btnOpenLast;
+        private Button btnStopProcess;
+        private TabPage tabPage0;
+        private Label label23;
+        private Label label22;
+        private Label label21;
+        private Label label19;
+        private Label label13;
+        private Label label20;
+        private ContextMenuStrip contextMenu;
+        private ToolStripMenuItem mnuOutFolder;
+        private ToolStripSeparator mnuSep1;
+        private ToolStripMenuItem mnuCustomOutput;
+        private ToolStripSeparator mnuSep2;
+        private ToolStripMenuItem mnuHelpWebsite;
+        private ToolStripMenuItem mnuBmc;
+        private ToolStripSeparator mnuSep3;
+        private ToolStripMenuItem mnuViewSource;
+        private ToolStripMenuItem mnuCheckUpdates;
+        private FolderBrowserDialog folderBrowserDialog;
+        private OpenFileDialog openFileDialog2;
+        private Button btnBack;
+        private ComboBox cmbCrypt;
     }
 }
