@@ -58,41 +58,51 @@ namespace EltaTor.Tests
         public static List<string> Reply(Action action, params string[] replies)
         {
             List<string> texts = new List<string>();
-            HashSet<Form> answered = new HashSet<Form>();
+            Dictionary<Form, Button> answers = new Dictionary<Form, Button>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> forms;
+                try
                 {
-                    if (answered.Count == replies.Length || answered.Contains(form) || !form.Visible)
-                        continue;
-                    string reply = replies[answered.Count];
-                    Button button;
-                    if (form.GetType().Name == "MessageBoxForm")
+                    forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                }
+                catch (InvalidOperationException)
+                {
+                    return; // a form on another thread opened or closed meanwhile: look again
+                }
+                foreach (Form form in forms)
+                {
+                    if (!answers.ContainsKey(form) && answers.Count < replies.Length)
                     {
-                        texts.Add((string)Get(form, "msgbox_text"));
-                        button = All(form).OfType<Button>().Single(b => b.Text == reply);
+                        string reply = replies[answers.Count];
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            texts.Add((string)Get(form, "msgbox_text"));
+                            List<Button> buttons = All(form).OfType<Button>().ToList();
+                            answers[form] = buttons.FirstOrDefault(b => b.Text == reply) ?? buttons.First();
+                        }
+                        else if (form.GetType().Name == "DialogForm")
+                        {
+                            Control tree = All(form).FirstOrDefault(c => c.GetType().Name == "FolderBrowserTreeView");
+                            if (tree != null)
+                                ((FolderBrowserDialog)Get(tree, "parentDialog")).SelectedPath = reply;
+                            else
+                                All(form).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = reply;
+                            answers[form] = All(form).OfType<Button>().Single(b => b.Text == "OK" || b.Text == "Open");
+                        }
                     }
-                    else if (form.GetType().Name == "DialogForm")
-                    {
-                        Control tree = All(form).FirstOrDefault(c => c.GetType().Name == "FolderBrowserTreeView");
-                        if (tree != null)
-                            ((FolderBrowserDialog)Get(tree, "parentDialog")).SelectedPath = reply;
-                        else
-                            All(form).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = reply;
-                        button = All(form).OfType<Button>().Single(b => b.Text == "OK" || b.Text == "Open");
-                    }
-                    else
-                        continue;
-                    answered.Add(form);
-                    form.BeginInvoke((Action)button.PerformClick);
+                    // Pressed again on each tick until the form has gone, in case a press came
+                    // before the form could take it.
+                    if (answers.ContainsKey(form))
+                        form.BeginInvoke((Action)answers[form].PerformClick);
                 }
             };
             timer.Start();
             try
             {
                 action();
-                WaitFor(() => answered.Count == replies.Length && answered.All(f => !f.Visible));
+                WaitFor(() => answers.Count == replies.Length && answers.Keys.All(f => !f.Visible));
             }
             finally
             {

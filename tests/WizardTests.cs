@@ -173,6 +173,7 @@ namespace EltaTor.Tests
             using (MainWindow window = Ui.Open())
             {
                 Ui.Click(window, "btnConvert");
+                ((OpenFileDialog)Ui.Get(window, "openFileDialog2")).FileName = archive;
                 Ui.Click(window, "btnPull", archive);
                 Assert.Equal(Path.GetDirectoryName(archive), Ui.Find<TextBox>(window, "txtPSTPath").Text);
                 Ui.Click(window, "btnConvert");
