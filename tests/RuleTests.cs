@@ -13,11 +13,6 @@ namespace EltaTor.Tests
     /// </summary>
     public class RuleTests
     {
-        static void SetField(object target, string field, object value)
-        {
-            target.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).SetValue(target, value);
-        }
-
         [Fact]
         public void GetBytesMasksEachByteAndUndoesItsOwnMask()
         {
@@ -152,7 +147,7 @@ namespace EltaTor.Tests
                 Assert.Empty(Directory.GetFiles(many));
                 Assert.Equal(20, Directory.GetFiles(few).Length);
 
-                SetField(window, "blClearDirectory", true);
+                Ui.Set(window, "blClearDirectory", true);
                 string forty = fill("forty", 40);
                 Ui.Call(window, "RemoveFilesBeneath", forty);
                 Assert.Equal(25, Directory.GetFiles(forty).Length);

@@ -40,6 +40,11 @@ namespace EltaTor.Tests
             return target.GetType().GetField(field, Any).GetValue(target);
         }
 
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, Any).SetValue(target, value);
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, Any).Invoke(target, args);
