@@ -36,7 +36,7 @@ namespace EltaTor
             // stays unchanged.
             if (((step + 1) == 3) && (txtPSTPath.Text.Length == 0))
             {
-                tabControl.SelectedTab.Text = "&Results";
+                tabControl.SelectedTab.Text = OLMConverter_extract_setting_32.Resource1.ExtractTableBasicDetails;
                 string strCaption = "Error";
                 MessageBoxButtons btnButton = MessageBoxButtons.OK;
                 DialogResult dlgResult;

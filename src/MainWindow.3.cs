@@ -633,18 +633,18 @@ namespace EltaTor
         }
 
         /// <summary>
-        /// Picking a folder in the dialog still sets the output to a new timestamped folder on the
-        /// Desktop. The folder chosen in the dialog is not used for the path.
+        /// Picking a folder in the dialog sets the output to a new timestamped folder inside the
+        /// chosen folder.
         /// </summary>
         private void btnOutputPath_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                textBox1.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                textBox1.Text = folderBrowserDialog.SelectedPath;
                 saveFileDialog1.InitialDirectory = textBox1.Text;
                 DateTime dt = DateTime.Now;
                 string now = dt.ToString("dd_MM_yyyy_HH_mm_ss");
-                string strDefaultSavePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                string strDefaultSavePath = folderBrowserDialog.SelectedPath;
                 strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
                 textBox1.Text = strDefaultSavePath;
                 this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
@@ -655,7 +655,7 @@ namespace EltaTor
         {
             try
             {
-                string strMessage, strOutputPath, strError;
+                string strMessage, strOutputPath, strError = null;
                 // When this flag is set, the controls are reset and the run ends before any folder
                 // is touched.
                 if (flag)
@@ -669,7 +669,7 @@ namespace EltaTor
                 for (int i = 0; i < srcMboxFiles.Count; i++)
                 {
                     // Any failure while building or saving one folder's archive skips that folder
-                    // only. The loop then continues and the run still reports completion.
+                    // only. The loop then continues and the run reports the failure at the end.
                     try
                     {
                         // -1 shows the "large file" message for the whole time this folder is
@@ -686,10 +686,10 @@ namespace EltaTor
                         {
                             strFileName = strSourceDirectory.ToString().Substring(iPos + 1);
                             strFolderName = strFileName;
-                            strExtension = strFileName.Substring(strFileName.Length - 4, 4);
+                            strExtension = Path.GetExtension(strFileName);
                             if (string.Compare(".zip", strExtension, true) != 0)
                             {
-                                strFileName = strFileName.Substring(0, strFileName.Length - 4);
+                                strFileName = Path.GetFileNameWithoutExtension(strFileName);
                                 strFileName += ".zip";
                             }
                         }
@@ -697,6 +697,7 @@ namespace EltaTor
                         CompressionType compressionType = CompressionType.Deflate;
                         bool bFilesAdded = false;
                         ZipArchive archive = ZipArchive.Create();
+                        string strPrefix = cbc5cf1fcfc2d17b2ce047d0e748c6e74 + "\\" + strFolderName + "\\";
                         for (int j = 0; j < srcMboxOnlyFiles.Count; j++)
                         {
                             // A failure on one file skips only that file, and the rest of the
@@ -704,18 +705,17 @@ namespace EltaTor
                             try
                             {
                                 string strFile = srcMboxOnlyFiles[j].ToString();
-                                // The match is a case-insensitive substring test on the whole file
-                                // path. Any listed file whose path contains the folder name
-                                // anywhere goes into this folder's archive.
-                                if (strFile.ToLower().Contains(strFolderName.ToLower()))
+                                // The match is a case-insensitive test that the file path starts
+                                // with this folder's path, so only files under the folder go into
+                                // its archive.
+                                if (strFile.StartsWith(strPrefix, StringComparison.OrdinalIgnoreCase))
                                 {
                                     bFilesAdded = true;
                                     archive.DeflateCompressionLevel = SharpCompress.Compressors.Deflate.CompressionLevel.Default;
                                     // The entry name is the file path relative to the folder being
                                     // packed. For example, root\Mail\sub\a.eml becomes sub\a.eml
-                                    // inside Mail's archive. A path that does not start with that
-                                    // prefix is stored with its full path as the entry name.
-                                    string strEntryName = strFile.Replace(cbc5cf1fcfc2d17b2ce047d0e748c6e74 + "\\" + strFolderName + "\\", "");
+                                    // inside Mail's archive.
+                                    string strEntryName = strFile.Substring(strPrefix.Length);
                                     archive.AddEntry(strEntryName, strFile);
                                 }
                             }
@@ -729,14 +729,15 @@ namespace EltaTor
                         {
                             archive.SaveTo(strOutputFile, compressionType);
                         }
+                        archive.Dispose();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        strError = ex.Message;
                     }
                 }
-                // The success message is shown even when individual folders failed, because those
-                // failures are swallowed inside the loop.
-                strMessage = "Conversion completed successfully.";
+                // The success message is shown only when no folder failed; else the last error.
+                strMessage = strError == null ? "Conversion completed successfully." : "Conversion failed: " + strError;
                 strMessage = strMessage + Environment.NewLine + "Output folder: " + textBox1.Text.Trim();
                 strOutputPath = textBox1.Text;
                 // Controls are reset before the message box, so the window is usable again while

@@ -242,9 +242,18 @@ namespace EltaTor
 
                         // Counts files in the whole subtree only to tell empty folder trees from
                         // non-empty ones; the count shown on the node covers the top level only.
-                        string[] aSubFiles = Directory.GetFiles(strAdd, "*.*", SearchOption.AllDirectories);
+                        // A subtree that can't be read in full is still scanned, and the folders
+                        // after it are too.
+                        string[] aSubFiles = null;
+                        try
+                        {
+                            aSubFiles = Directory.GetFiles(strAdd, "*.*", SearchOption.AllDirectories);
+                        }
+                        catch
+                        {
+                        }
 
-                        if (aSubFiles.Length > 0)
+                        if (aSubFiles == null || aSubFiles.Length > 0)
                         {
 
                             bool bResult = true;
@@ -896,12 +905,12 @@ namespace EltaTor
                 folderDlg.InitialDirectory = textBox1.Text;
                 if (folderDlg.ShowDialog())
                 {
-                    // A drive root such as "C:\" (3 characters or fewer) gets a subfolder
-                    // appended, so the sandbox wipe never deletes the whole drive. Longer paths
-                    // get a trailing backslash, and the worker then adds a second one before the
-                    // file name.
+                    // Every chosen folder gets a subfolder appended, so the sandbox wipe never
+                    // deletes the chosen folder's own files or the whole drive; a drive root such
+                    // as "C:\" (3 characters or fewer) already ends in a backslash. The worker
+                    // then adds a second backslash before the file name.
                     if (folderDlg.FileName.Length > 3)
-                        textBox1.Text = folderDlg.FileName + @"\";
+                        textBox1.Text = folderDlg.FileName + @"\EltaTor\";
                     else
                         textBox1.Text = folderDlg.FileName + @"EltaTor\";
                 }

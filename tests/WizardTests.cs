@@ -84,6 +84,7 @@ namespace EltaTor.Tests
                 Assert.Equal("Basic Details", Page(window));
                 Assert.Equal(new[] { "Error" }, Ui.Click(window, "btnConvert", "OK"));
                 Assert.Equal(2, Ui.Get(window, "step"));
+                Assert.Equal("Basic Details", Page(window));
 
                 Ui.Click(window, "button2", folder);
                 Assert.Equal(folder, Ui.Find<TextBox>(window, "txtPSTPath").Text);
@@ -185,6 +186,15 @@ namespace EltaTor.Tests
                 TreeNode root = Ui.Find<TreeView>(window, "treeViewPST").Nodes[0];
                 Assert.Equal(sandbox + "  -  2 files", root.Text);
                 Assert.Equal(new[] { "m1.eml", "m2.eml" }, Node(root.Nodes, "Inbox  -  2 files").Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                // A sandbox location picked in a folder that holds files leaves those files alone.
+                Ui.Reply(() => Ui.Call(window, "btnQuarantineLocation_Click", null, EventArgs.Empty), folder);
+                Ui.Click(window, "btnBack", "Yes");
+                Ui.Click(window, "btnPull", archive);
+                Ui.Click(window, "btnConvert");
+                Ui.WaitForScan(window);
+                Assert.True(File.Exists(Path.Combine(folder, "a.eml")));
+                Assert.Equal("0123456789", File.ReadAllText(folder + "/EltaTor/mail.zip/Inbox/m1.eml"));
             }
         }
 
@@ -204,13 +214,13 @@ namespace EltaTor.Tests
         }
 
         [Fact]
-        public void OutputSetsATimestampedConvertedFolder()
+        public void OutputSetsATimestampedConvertedFolderInThePickedFolder()
         {
+            string folder = Ui.MailFolder();
             using (MainWindow window = Ui.Open())
             {
-                Ui.Click(window, "btnOutput", Path.GetTempPath());
-                string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                Assert.Matches("^" + Regex.Escape(desktop + "\\Converted_") + @"\d\d_\d\d_\d{4}_\d\d_\d\d_\d\d$", Ui.Find<TextBox>(window, "textBox1").Text);
+                Ui.Click(window, "btnOutput", folder);
+                Assert.Matches("^" + Regex.Escape(folder + "\\Converted_") + @"\d\d_\d\d_\d{4}_\d\d_\d\d_\d\d$", Ui.Find<TextBox>(window, "textBox1").Text);
             }
         }
 
