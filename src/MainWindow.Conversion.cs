@@ -43,13 +43,13 @@ namespace EltaTor
                     // hidden, because Validate later fills in the Desktop path itself.
                     if (chkRefreshExtraction.Checked)
                     {
-                        ca55aa6f5242ce46deebb2a0c13d4d3f4 = true;
+                        blDefaultSavePath = true;
                         label3.Visible = false;
                         textBox1.Visible = false;
                         cmbCrypt.Visible = false;
                     }
                     else
-                        ca55aa6f5242ce46deebb2a0c13d4d3f4 = false;
+                        blDefaultSavePath = false;
                     
                     txtPSTPath.Text = dlg.FileName;
                     // A new source pick resets this flag, so state from an earlier selection does
@@ -607,7 +607,7 @@ namespace EltaTor
             try
             {
                 #region Set Default Save Path
-                if (ca55aa6f5242ce46deebb2a0c13d4d3f4)
+                if (blDefaultSavePath)
                 {
                     textBox1.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     saveFileDialog1.InitialDirectory = textBox1.Text;
@@ -618,7 +618,7 @@ namespace EltaTor
                     string strDefaultSavePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
                     textBox1.Text = strDefaultSavePath;
-                    this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
+                    this.strSavingMode = @"Desktop";
                 }
                 #endregion
             }
@@ -647,7 +647,7 @@ namespace EltaTor
                 string strDefaultSavePath = folderBrowserDialog.SelectedPath;
                 strDefaultSavePath = strDefaultSavePath + @"\Converted_" + now;
                 textBox1.Text = strDefaultSavePath;
-                this.cec185150413a793640ad8d00e138cf66 = @"Desktop";
+                this.strSavingMode = @"Desktop";
             }
         }
 
@@ -676,7 +676,7 @@ namespace EltaTor
                         // packed, since no percentage is reported while the archive is being
                         // saved.
                         progBarConversion_Set(-1);
-                        string strFolder = cbc5cf1fcfc2d17b2ce047d0e748c6e74 + "\\" + srcMboxFiles[i].ToString();
+                        string strFolder = strBaseFolder + "\\" + srcMboxFiles[i].ToString();
                         strSourceDirectory = strFolder;
                         string strFileName = string.Empty;
                         string strFolderName = string.Empty;
@@ -697,7 +697,7 @@ namespace EltaTor
                         CompressionType compressionType = CompressionType.Deflate;
                         bool bFilesAdded = false;
                         ZipArchive archive = ZipArchive.Create();
-                        string strPrefix = cbc5cf1fcfc2d17b2ce047d0e748c6e74 + "\\" + strFolderName + "\\";
+                        string strPrefix = strBaseFolder + "\\" + strFolderName + "\\";
                         for (int j = 0; j < srcMboxOnlyFiles.Count; j++)
                         {
                             // A failure on one file skips only that file, and the rest of the

@@ -139,7 +139,7 @@ namespace EltaTor
                         {
                             // The conversion thread starts only when this mode equals "Outlook";
                             // other values leave the page as it is without a message.
-                            if (cec185150413a793640ad8d00e138cf66 == "Outlook")
+                            if (strSavingMode == "Outlook")
                             {
                                 if (!Directory.Exists(textBox1.Text))
                                 {

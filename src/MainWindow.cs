@@ -140,9 +140,9 @@ namespace EltaTor
 		private string strSelectedNode = string.Empty;
 		private string strRarSource = string.Empty;
 		private List<string> lstFilesDeleted = new List<string>();
-		private string cec185150413a793640ad8d00e138cf66 = "Outlook";
-		private string cbc5cf1fcfc2d17b2ce047d0e748c6e74 = string.Empty;
-		private bool ca55aa6f5242ce46deebb2a0c13d4d3f4 = false;
+		private string strSavingMode = "Outlook";
+		private string strBaseFolder = string.Empty;
+		private bool blDefaultSavePath = false;
 		
 		public MainWindow()
 		{
