@@ -680,10 +680,10 @@ namespace EltaTor
                                     {
                                         uSetInfo2Bkg(@"Extracting " + strFileName + @" ...");
                                         {
-                                            // The archive is also stored in iDtypeFilter so the
+                                            // The archive is also stored in objArchiveFile so the
                                             // cancel button can set its stop flag while extraction
                                             // runs.
-                                            using (ArchiveFile archiveFile = iDtypeFilter = new ArchiveFile(strFile))
+                                            using (ArchiveFile archiveFile = objArchiveFile = new ArchiveFile(strFile))
                                             {
                                                 archiveFile.Extract(strFolder, false);
                                             }
@@ -810,9 +810,9 @@ namespace EltaTor
                 blStopScanBkg = true;
                 try
                 {
-                    if (iDtypeFilter != null)
+                    if (objArchiveFile != null)
                     {
-                        iDtypeFilter.blStopButton = true;
+                        objArchiveFile.blStopButton = true;
                     }
                 }
                 catch

@@ -102,7 +102,7 @@ namespace EltaTor
 		private System.Windows.Forms.Button btnFTPFolder;
 		private bool flagArchiveOpened = false;
 		private string CobDirPath = string.Empty;
-		private SevenZipExtractor.ArchiveFile iDtypeFilter = null;
+		private SevenZipExtractor.ArchiveFile objArchiveFile = null;
 		private string selectedPath_FTP = string.Empty;
 		private string tfs_osarch = string.Empty;
 		private string strDependencyJarsPath = string.Empty;
