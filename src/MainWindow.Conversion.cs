@@ -28,7 +28,7 @@ namespace EltaTor
         {
         }
 
-        private void btnAddfile_Click(object sender, EventArgs e)
+        private void btnExtract_Click(object sender, EventArgs e)
         {
             try
             {
@@ -77,10 +77,10 @@ namespace EltaTor
         {
         }
 
-        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        private void treeViewPST_AfterCheck(object sender, TreeViewEventArgs e)
         {
-            // Selecting a node expands its whole subtree and copies its checked state onto its
-            // direct children only. Grandchildren keep their own state.
+            // Checking a node expands its whole subtree and copies its checked state onto its
+            // direct children, whose own AfterCheck passes it on to theirs.
             e.Node.ExpandAll();
             if (e.Node.Nodes.Count > 0)
             {
@@ -340,7 +340,7 @@ namespace EltaTor
             grpError.Visible = false;
         }
 
-        private void lblragent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.Process.Start(new ProcessStartInfo("https://repo.example/rar-repair"));
         }
@@ -636,7 +636,7 @@ namespace EltaTor
         /// Picking a folder in the dialog sets the output to a new timestamped folder inside the
         /// chosen folder.
         /// </summary>
-        private void btnOutputPath_Click(object sender, EventArgs e)
+        private void btnOutput_Click(object sender, EventArgs e)
         {
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {

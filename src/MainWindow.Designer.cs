@@ -163,7 +163,7 @@ namespace EltaTor
             btnConvert.Text = "CON&VERT";
             btnConvert.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnConvert.UseVisualStyleBackColor = false;
-            btnConvert.Click += btnNext_Click;
+            btnConvert.Click += btnConvert_Click;
             // 
             // imageList
             // 
@@ -187,7 +187,7 @@ namespace EltaTor
             btnOutput.Text = "OUTPUT";
             btnOutput.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnOutput.UseVisualStyleBackColor = false;
-            btnOutput.Click += btnOutputPath_Click;
+            btnOutput.Click += btnOutput_Click;
             // 
             // panelHero
             // 
@@ -229,7 +229,7 @@ namespace EltaTor
             btnPull.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnPull.UseVisualStyleBackColor = false;
             btnPull.Visible = false;
-            btnPull.Click += btnBrowser_Click;
+            btnPull.Click += btnPull_Click;
             // 
             // grpError
             // 
@@ -340,7 +340,7 @@ namespace EltaTor
             label1.TabIndex = 98;
             label1.Text = ">>PST";
             label1.Visible = false;
-            label1.Click += bouton6_Click;
+            label1.Click += label1_Click_1;
             // 
             // chkRefreshExtraction
             // 
@@ -405,7 +405,7 @@ namespace EltaTor
             button2.Size = new Size(37, 36);
             button2.TabIndex = 116;
             button2.UseVisualStyleBackColor = false;
-            button2.Click += btnGKeyExternalRead_Click;
+            button2.Click += button2_Click;
             // 
             // lblPSTOpened
             // 
@@ -483,7 +483,7 @@ namespace EltaTor
             btnAbort.Text = "STOP";
             btnAbort.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnAbort.UseVisualStyleBackColor = true;
-            btnAbort.Click += ScanDirectoryFile_Click;
+            btnAbort.Click += btnStopProcess_Click;
             // 
             // btnExtract
             // 
@@ -498,7 +498,7 @@ namespace EltaTor
             btnExtract.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnExtract.UseVisualStyleBackColor = true;
             btnExtract.Visible = false;
-            btnExtract.Click += btnAddfile_Click;
+            btnExtract.Click += btnExtract_Click;
             // 
             // txtPSTOutputPath
             // 
@@ -542,7 +542,7 @@ namespace EltaTor
             treeViewPST.SelectedImageIndex = 0;
             treeViewPST.Size = new Size(811, 417);
             treeViewPST.TabIndex = 24;
-            treeViewPST.AfterCheck += treeView1_AfterSelect;
+            treeViewPST.AfterCheck += treeViewPST_AfterCheck;
             // 
             // imageList1
             // 
@@ -767,7 +767,7 @@ namespace EltaTor
             btnStopProcess.Text = "STOP";
             btnStopProcess.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnStopProcess.UseVisualStyleBackColor = false;
-            btnStopProcess.Click += ScanDirectoryFile_Click;
+            btnStopProcess.Click += btnStopProcess_Click;
             // 
             // btnBack
             // 
@@ -861,7 +861,7 @@ namespace EltaTor
             linkLabel2.TabIndex = 19;
             linkLabel2.TabStop = true;
             linkLabel2.Text = "https://github.com/EltaTor";
-            linkLabel2.LinkClicked += lblragent_LinkClicked;
+            linkLabel2.LinkClicked += linkLabel2_LinkClicked;
             // 
             // label21
             // 
@@ -999,7 +999,7 @@ namespace EltaTor
             // 
             mnuCustomOutput.Name = "mnuCustomOutput";
             mnuCustomOutput.Size = new Size(32, 19);
-            mnuCustomOutput.Click += btnOutputPath_Click;
+            mnuCustomOutput.Click += btnOutput_Click;
             // 
             // mnuSep2
             // 

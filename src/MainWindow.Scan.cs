@@ -752,7 +752,7 @@ namespace EltaTor
             }
         }
 
-        private void btnBrowser_Click(object sender, EventArgs e)
+        private void btnPull_Click(object sender, EventArgs e)
         {
             try
             {
@@ -798,7 +798,7 @@ namespace EltaTor
        /// Cancelling sets the shared stop flags and then aborts workerThread. Answering No clears
        /// blStopScanBkg.
        /// </summary>
-       private void ScanDirectoryFile_Click(object sender, EventArgs e)
+       private void btnStopProcess_Click(object sender, EventArgs e)
         {
             string strMessage = @"Are you sure to cancel directory parsing ?";
             MessageBoxButtons MsgButton = MessageBoxButtons.YesNo;
@@ -868,7 +868,7 @@ namespace EltaTor
             }
         }
 
-        private void btnGKeyExternalRead_Click(object sender, EventArgs e)
+        private void button2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -892,7 +892,7 @@ namespace EltaTor
                 lblPSTPath.Visible = false;
             }
         }
-        private void bouton6_Click(object sender, EventArgs e)
+        private void label1_Click_1(object sender, EventArgs e)
         {
            System.Diagnostics.Process.Start(new ProcessStartInfo(@"https://www.vendor.example/olm"));
         }

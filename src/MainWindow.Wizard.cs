@@ -29,7 +29,7 @@ namespace EltaTor
             licenseFileValidate();
         }
 
-        private void btnNext_Click(object sender, System.EventArgs e)
+        private void btnConvert_Click(object sender, System.EventArgs e)
         {
             // Index + 1 equal to 3 means the page about to be shown needs a source; an empty
             // source box shows the error and returns before the increment below, so the index
