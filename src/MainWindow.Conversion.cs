@@ -40,7 +40,7 @@ namespace EltaTor
                 if (dlg.ShowDialog())
                 {
                     // With the default-path option checked, the output-location controls are
-                    // hidden, because Validate later fills in the Desktop path itself.
+                    // hidden, because SetDefaultSavePath later fills in the Desktop path itself.
                     if (chkRefreshExtraction.Checked)
                     {
                         blDefaultSavePath = true;
@@ -602,7 +602,7 @@ namespace EltaTor
         /// Always returns true. Its only effect is to set a timestamped default output path on the
         /// Desktop when the default-path option is on.
         /// </summary>
-        private bool Validate()
+        private bool SetDefaultSavePath()
         {
             try
             {

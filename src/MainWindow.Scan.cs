@@ -147,7 +147,7 @@ namespace EltaTor
                 Process objProcess = Process.Start(@Application.StartupPath + @"\OLMRepairAbout.exe", strApplicationPath);
                 objProcess.WaitForExit();
                 bool bResultKQL = licenseFileValidate();
-                bool bResultFile = Validate();
+                bool bResultFile = SetDefaultSavePath();
             }
         }
 
@@ -546,7 +546,7 @@ namespace EltaTor
         /// <summary>
         /// Clears the extraction folder's files when asked to.
         /// </summary>
-        private void btnClearRAR(bool blClear)
+        private void ClearExtractionFolder(bool blClear)
         {
             if (blClear)
                 RemoveFilesBeneath(textBox1.Text);
@@ -608,7 +608,7 @@ namespace EltaTor
         /// selected archive is extracted into its own subfolder of the sandbox and shown as a tree.
         /// Otherwise the selected folder is scanned directly.
         /// </summary>
-        private void MyButtonExtendClickBackgroundThread(object sender, DoWorkEventArgs e)
+        private void ExtractOrScanSource(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -695,7 +695,7 @@ namespace EltaTor
                                 {
                                     blSandboxCreated = true;
 
-                                    btnClearRAR(blRarCleared);
+                                    ClearExtractionFolder(blRarCleared);
 
                                     lstFilesDeleted.Clear();
 
@@ -718,7 +718,7 @@ namespace EltaTor
                                 // still built from whatever was extracted into strFolder.
                                 MessageBox.Show(this, ex.Message, strProductName);
 
-                                btnClearRAR(blRarCleared);
+                                ClearExtractionFolder(blRarCleared);
 
                                 lstFilesDeleted.Clear();
 
@@ -942,7 +942,7 @@ namespace EltaTor
         private delegate void _Close();
         private delegate void _SetInfo2(string strData);
         private delegate void _SetScreen(int iScreenNo);
-        private delegate void GetFirstLoadWindow(int step);
+        private delegate void _ShowStep(int step);
         private delegate void del_lblProgressStatus_Set(string lblText);
         private delegate void del_ProgBarConversion_Set(int iVal);
         private delegate void del_lblProgressStatus_Set1(int iVal);

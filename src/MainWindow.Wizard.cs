@@ -215,9 +215,9 @@ namespace EltaTor
                         // 500 MB source requires 2000 MB free.
                         fileSize *= 4;
                         // The location's root is taken as the drive, such as "C:\" or "/"; a
-                        // relative location has no root, and GetSdrive then finds no drive.
+                        // relative location has no root, and GetDriveFreeSpace then finds no drive.
                         string driveToCheck = Path.GetPathRoot(location);
-                        long availableFreeSpace = GetSdrive(driveToCheck);
+                        long availableFreeSpace = GetDriveFreeSpace(driveToCheck);
                         if (availableFreeSpace < fileSize)
                         {
                             string strCaption2 = "There is not enough space in the destination folder to store the PST file results." + "\n\n" + "Please make the enough space and click on Next button to continue Mbox to PST file conversion.";
@@ -227,7 +227,7 @@ namespace EltaTor
                     }
                 }
                 catch { }
-                GetConfigDetails(step);
+                ShowStep(step);
                 // Both trees are cleared before the scan repopulates them, so nodes from an
                 // earlier pass are not duplicated.
                 blSandboxCreated = false;
@@ -243,7 +243,7 @@ namespace EltaTor
             else
             {
                 // Display specified tabpage.
-                GetConfigDetails(step);
+                ShowStep(step);
 
                 if (step == 3)
                 {
@@ -288,7 +288,7 @@ namespace EltaTor
                 {
                     // The index moves back one page only after the user confirms.
                     --step;
-                    GetConfigDetails(step);
+                    ShowStep(step);
                 }
             }
         }
@@ -378,7 +378,7 @@ namespace EltaTor
         /// </summary>
         private bool ScanDrives()
         {
-            MyButtonExtendClickBackgroundThread(backgroundWorker1, null);
+            ExtractOrScanSource(backgroundWorker1, null);
             return true;
         }
 

@@ -264,7 +264,7 @@ Using Configuration file :\par
 \ul #\ulnone\par
 \ul #\ulnone\par
 \ul None\ulnone}}";
-			GetConfigDetails(step);
+			ShowStep(step);
 		}
 
 		/// <summary>
@@ -403,7 +403,7 @@ Using Configuration file :\par
 		/// other step value changes nothing. All exceptions are swallowed, so a failing step leaves
 		/// the controls half updated.
 		/// </summary>
-		private void GetConfigDetails(int step)
+		private void ShowStep(int step)
 		{
 			try
 			{
@@ -540,7 +540,7 @@ Using Configuration file :\par
 				{
 					// Invoke runs synchronously on the UI thread. A deadlock can follow if the UI
 					// thread is itself waiting on the calling thread.
-					GetFirstLoadWindow p = new GetFirstLoadWindow(GetConfigDetails);
+					_ShowStep p = new _ShowStep(ShowStep);
 					object[] a = { step };
 					object o = this.Invoke(p, a);
 				}
@@ -550,7 +550,7 @@ Using Configuration file :\par
 		/// <summary>
 		/// Free space of the given drive, -1 if it is not found
 		/// </summary>
-		private long GetSdrive(string szDriveLetter)
+		private long GetDriveFreeSpace(string szDriveLetter)
 		{
 
 			foreach (System.IO.DriveInfo di in System.IO.DriveInfo.GetDrives())

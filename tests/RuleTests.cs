@@ -166,12 +166,12 @@ namespace EltaTor.Tests
         }
 
         [Fact]
-        public void GetSdriveGivesFreeSpaceOfAMountedDriveAndMinusOneForAMissingOne()
+        public void GetDriveFreeSpaceGivesTheFreeSpaceOfAMountedDriveAndMinusOneForAMissingOne()
         {
             using (MainWindow window = Ui.Open())
             {
-                Assert.Equal(-1L, Ui.Call(window, "GetSdrive", "Q:\\"));
-                Assert.True((long)Ui.Call(window, "GetSdrive", Path.GetPathRoot(Path.GetTempPath())) > 0);
+                Assert.Equal(-1L, Ui.Call(window, "GetDriveFreeSpace", "Q:\\"));
+                Assert.True((long)Ui.Call(window, "GetDriveFreeSpace", Path.GetPathRoot(Path.GetTempPath())) > 0);
             }
         }
     }
