@@ -147,7 +147,7 @@ namespace EltaTor
                 Process objProcess = Process.Start(@Application.StartupPath + @"\OLMRepairAbout.exe", strApplicationPath);
                 objProcess.WaitForExit();
                 bool bResultKQL = licenseFileValidate();
-                bool bResultFile = SetDefaultSavePath();
+                SetDefaultSavePath();
             }
         }
 
@@ -213,7 +213,7 @@ namespace EltaTor
                         strFile = strAdd.ToString().Substring(iPosition + 1);
                     }
 
-                    AddNode(string.Concat(new object[] { strFile }), tCurrentNode, false);
+                    AddNode(strFile, tCurrentNode, false);
                     TreeNode tTemp = newNode;
                     tTemp.Tag = strFile;
                 }
@@ -276,7 +276,7 @@ namespace EltaTor
 
                                     }
 
-                                    AddNode(string.Concat(new object[] { strSubDirectoryName, @"  -  ", iFiles, @" files" }), tCurrentNode, true);
+                                    AddNode(strSubDirectoryName + @"  -  " + iFiles + @" files", tCurrentNode, true);
                                     tCNode = newNode;
                                     tCNode.Tag = strSubDirectoryName;
                                 }
@@ -383,7 +383,7 @@ namespace EltaTor
                     {
                         // The tree is changed only on its own thread; Invoke blocks until Add1 has
                         // set newNode, and tCNode is read from that.
-                        object result = treeViewPST.Invoke(new Add(Add1), tCurrentNode, strData, iImage, iImage);
+                        treeViewPST.Invoke(new Add(Add1), tCurrentNode, strData, iImage, iImage);
                         tCNode = newNode;
                     }
                     else
@@ -442,7 +442,7 @@ namespace EltaTor
 
                     // Passing image 0 makes Add1 add this as a top-level root node whatever the
                     // tree already holds.
-                    var result = treeViewPST.Invoke(new Add(Add1), null, strSourceDirectory + @"  -  " + iFiles + @" files", 0, 0);
+                    treeViewPST.Invoke(new Add(Add1), null, strSourceDirectory + @"  -  " + iFiles + @" files", 0, 0);
 
                     TreeNode tCurrentNode = newNode;
                     tCurrentNode.Tag = strSourceDirectory;
@@ -923,7 +923,7 @@ namespace EltaTor
         private void ExpandRootNode()
         {
             // Assumes rootNode has at least one child; Nodes[0].Nodes[0] throws if it has none.
-            int iIndex = treeViewPST.Nodes.Add(rootNode);
+            treeViewPST.Nodes.Add(rootNode);
             treeViewPST.Nodes[0].Expand();
             treeViewPST.Nodes[0].Nodes[0].Expand();
         }

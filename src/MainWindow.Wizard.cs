@@ -143,7 +143,7 @@ namespace EltaTor
                             {
                                 if (!Directory.Exists(textBox1.Text))
                                 {
-                                    DirectoryInfo diNewDir = Directory.CreateDirectory(textBox1.Text);
+                                    Directory.CreateDirectory(textBox1.Text);
                                 }
 
                                 workerThread = new Thread(new ThreadStart(ConvertFolders));
@@ -189,7 +189,7 @@ namespace EltaTor
                 if (location.Length == 0)
                 {
                     string strCaption1 = "Please select a valid destination folder using the Open Folder button. Please note that the destination folder specified is where the MBox files will be converted to PST files. It should have adequate space to accomodate all the PST files.";
-                    DialogResult dlgResult = MessageBox.Show(strCaption1, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strCaption1, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
@@ -221,7 +221,7 @@ namespace EltaTor
                         if (availableFreeSpace < fileSize)
                         {
                             string strCaption2 = "There is not enough space in the destination folder to store the PST file results." + "\n\n" + "Please make the enough space and click on Next button to continue Mbox to PST file conversion.";
-                            DialogResult dlgResult2 = MessageBox.Show(strCaption2, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(strCaption2, strProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }
@@ -319,9 +319,9 @@ namespace EltaTor
             // listed.
             tnDataSource.Nodes.Add("MBox File(s)");
             // Add the dataSource file into the current PC
-            int nodeCount = rootNode.Nodes.Add(tnDataSource);
+            rootNode.Nodes.Add(tnDataSource);
             // Display the treeview with the freshly updated PC node
-            object oResp = Invoke(new System.Windows.Forms.MethodInvoker(this.ExpandRootNode));
+            Invoke(new System.Windows.Forms.MethodInvoker(this.ExpandRootNode));
         }
 
         /// <summary>
